@@ -1,0 +1,65 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using Ralvavik.Calibration;
+using Ralvavik.Common;
+
+#endregion
+
+namespace Ralvavik.Protocol.Modbus
+{
+    /// <summary>
+    /// Command for writing Application line.
+    /// </summary>
+    public class BroadcastWriteApplicationLineCommand : AbstractCommand, IBroadcastLineCommand
+    {
+        /// <summary>
+        /// Encode the parameters in a form supported by the command.
+        /// </summary>
+        /// <param name="line">IHEX file line.</param>
+        public void Encode(string line)
+        {
+            // The line's bytes are sent as they are, with no address, function code or CRC added.
+            // Framing must already be in the line.
+            CommandBytes = line.GetBytes();
+        }
+
+        /// <summary>
+        /// No response expected when sending this command on the bus.
+        /// </summary>
+        public int ResponseLength
+        {
+            get
+            {
+                // Broadcast frames get no reply, so callers should not wait for one.
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Code sent on the bus.
+        /// </summary>
+        /// <param name="sensorAddress">Address of the sensor to address.</param>
+        /// <param name="response">Response sent by the sensor.</param>
+        /// <returns>True if decoding response was sucessful, false otherwise.</returns>
+        protected override bool InternalDecode(byte sensorAddress, IEnumerable<byte> response)
+        {
+            // No reply is ever decoded for a broadcast, so reaching this call is a usage error.
+            throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// Broadcasting a command takes longer due to the fact that broadcasting is done at 9600 rather then 115200.
+        /// </summary>
+        public new int TimeOut
+        {
+            get
+            {
+                // Hides the base TimeOut. It only applies through a reference of this class's
+                // type.
+                return 100;
+            }
+        }
+    }
+}
