@@ -34,7 +34,7 @@ namespace Ralvavik.Calibration.Main
         bool ValidateCalibration();
         void RejectCalibration();
         bool GetMeasures();
-        void TakeMeasures();
+        bool TakeMeasures();
         string GetMeasureStatusInformation(Parameter parameter, MeasureStatus measureStatus);
     }
 }

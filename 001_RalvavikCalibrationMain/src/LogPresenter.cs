@@ -33,13 +33,13 @@ namespace Ralvavik.Calibration.Main
                 string referenceUnit = this.model.GetReferenceUnit(item.Reference);
                 string coefficientUnit = this.model.GetCoefficientUnit(item.Coefficient);
                 // The attribute is hidden for a coefficient whose sensor is not available.
-                bool visibleAttribute = !item.CoefficientStatus.Is(Sensors.CoefficientStatus.SensorNotAvailable);
+                bool visibleAttribute = !item.CoefficientStatus.Is(CoefficientStatus.SensorNotAvailable);
 
                 this.view.AddResult(item.Description, item.ReferenceValue, referenceUnit, item.CoefficientValue, item.GrossValue, coefficientUnit, item.CoefficientStatus, visibleAttribute);
             }
 
             // The site name and dry weight status are shown only for three-point calibrations.
-            if (this.model.CalibrationType == Sensors.CalibrationType.ThreePoint)
+            if (this.model.CalibrationType == Sensors.CalibrationType.Site)
             {
                 this.view.EditSite(this.model.CalibrationInformation.SiteName, this.model.DryWeightStatus);
             }

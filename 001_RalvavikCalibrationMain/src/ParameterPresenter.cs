@@ -2,8 +2,6 @@
 using System;
 
 using Ralvavik.Sensors;
-using Ralvavik.Calibration.Main.Models;
-using Ralvavik.Calibration.Main.Views;
 using Ralvavik.Resources;
 using Ralvavik.Common;
 using Ralvavik.Calibration;
@@ -63,7 +61,7 @@ namespace Ralvavik.Calibration.Main
         {
             // Replacement calibrations are listed as logs without a site name; every other type is
             // listed as a site.
-            if (model.CalibrationType == CalibrationType.Replacement)
+            if (model.CalibrationType == CalibrationType.Log)
             {
                 view.AddLog(e.CalibrationInformation.Index, e.CalibrationInformation.Date, e.CalibrationInformation.OperatorName);
 
@@ -86,13 +84,13 @@ namespace Ralvavik.Calibration.Main
             String calParameterString;
 
             // Since log replacement and new points for the same calibration type, need to know which one to display
-            if (model.CalibrationType == CalibrationType.Replacement)
+            if (model.CalibrationType == CalibrationType.Log)
                 calParameterString = Translate.Sensor_CalibrationLogString;
             else
                 calParameterString = Translate.Sensor_CalibrationSiteString;
 
             // Call views method for edit
-            view.Edit(model.EditedSensor.SerialNumber, model.ParameterName, editedParameterUnit, calParameterString, (model.CalibrationType == CalibrationType.NewPoints), model.parameterConfig.IsEditable);
+            view.Edit(model.EditedSensor.SerialNumber, model.ParameterName, editedParameterUnit, calParameterString, (model.CalibrationType == CalibrationType.Site), model.parameterConfig.IsEditable);
         }
         #endregion
 

@@ -67,7 +67,7 @@ namespace Ralvavik.Calibration.Main
                 // Splitting an empty string would give one empty name, so an empty registry value
                 // returns no names instead.
                 return (names == string.Empty)
-                           ? new List<string>()
+                           ? (IEnumerable<string>)new List<string>()
                            : names.Split(Settings.Default.RegistryCharSeparator.ToCharArray());
             }
         }
@@ -171,7 +171,7 @@ namespace Ralvavik.Calibration.Main
             if (sensors.Count() == 1)
             {
                 //Gets the list of sites for parameter which has a postponable step
-                if (this.ParameterList.Count(x => x.CalibrationType == CalibrationType.TypeA) > 0)
+                if (this.ParameterList.Count(x => x.CalibrationType == CalibrationType.Site) > 0)
                 {
                     IProgressable progress = FactoryProvider.ViewFactory.CreateDefaultProgressForm();
 
@@ -193,7 +193,7 @@ namespace Ralvavik.Calibration.Main
 
                         foreach (
                             ParameterConfiguration parameter in
-                                this.ParameterList.Where(x => x.CalibrationType == CalibrationType.TypeA))
+                                this.ParameterList.Where(x => x.CalibrationType == CalibrationType.Site))
                         {
                             IList<SiteInformation> sites = new List<SiteInformation>();
 
@@ -215,7 +215,7 @@ namespace Ralvavik.Calibration.Main
                                     Parameter parameterEnumObj =
                                         SensorLibrary.LoadSensorConfiguration(sensors.First().StringId)
                                             .ParameterConfigurationList.Where(
-                                                x => x.Value.CalibrationType == CalibrationType.TypeA).First().Key;
+                                                x => x.Value.CalibrationType == CalibrationType.Site).First().Key;
 
                                     //Get log details
                                     success = this.sensorManager.GetCalibrationInformation(sensors.First(),
@@ -263,7 +263,7 @@ namespace Ralvavik.Calibration.Main
                 // No site data is collected for several sensors, so TypeA parameters, which need
                 // it, are withheld from the list.
                 this.ParameterList =
-                    this.ParameterList.Where(x => x.CalibrationType != CalibrationType.TypeA).ToList();
+                    this.ParameterList.Where(x => x.CalibrationType != CalibrationType.Site).ToList();
             }
 
             //Notify views to refresh

@@ -57,19 +57,19 @@ namespace Ralvavik.Calibration.Main
         /// <summary>
         /// With no value given, Value is 0.
         /// </summary>
-        public CompensationEventArgs(Sensors.Compensation compensations)
+        public CompensationEventArgs(Compensation compensations)
         {
             this.Compensation = compensations;
             Value = 0f;
         }
 
-        public CompensationEventArgs(Sensors.Compensation compensation, float value)
+        public CompensationEventArgs(Compensation compensation, float value)
         {
             this.Compensation = compensation;
             Value = value;
         }
 
-        public Sensors.Compensation Compensation { get; private set; }
+        public Compensation Compensation { get; private set; }
 
         public float Value { get; private set; }
     }
@@ -105,11 +105,11 @@ namespace Ralvavik.Calibration.Main
 
     public class SpecialFunctionEventArgs : EventArgs
     {
-        public SpecialFunctionEventArgs(Sensors.SpecialFunction setting)
+        public SpecialFunctionEventArgs(SpecialFunction setting)
         {
             Function = setting;
         }
 
-        public Sensors.SpecialFunction Function { get; private set; }
+        public SpecialFunction Function { get; private set; }
     }
 }

@@ -84,7 +84,7 @@ namespace Ralvavik.Calibration.Main
 
         compensationStates = new Dictionary<Parameter, IDictionary<Compensation, bool>>();
 
-        lastAppliedCompensations = Ralvavik.Sensors.Compensation.NONE;
+        lastAppliedCompensations = Compensation.None;
 
         progressManager.UpdateMessage(Translate.Main_SetMovingAverageMessage);
         // Each step runs only if the previous one succeeded: moving average 1, calibration reset,
@@ -154,7 +154,7 @@ namespace Ralvavik.Calibration.Main
     /// </summary>
     bool DisapplyCompensations()
     {
-      return ApplyCompensation(Ralvavik.Sensors.Compensation.NONE);
+      return ApplyCompensation(Compensation.None);
     }
 
     #region Commands

@@ -202,14 +202,14 @@ namespace Ralvavik.Calibration.Main
 
             // Order matters: the dry-weight status is set first, then every sensor validates the
             // step. Only after all sensors succeed is the electronic zero marked Stored.
-            if (this.ParameterConfiguration.CalibrationType == CalibrationType.DryWeight)
+            if (this.ParameterConfiguration.CalibrationType == CalibrationType.Site)
             {
                 // An IsPosponable step is validated as PostponedStepValid, which also loads the
                 // calibration index for siteIndex on each sensor.
                 if (this.StepConfiguration.IsPosponable)
-                    isSucceeded = this.SetDryWeightStatus(Ralvavik.Sensors.DryWeightStatus.PostponedStepValid);
+                    isSucceeded = this.SetDryWeightStatus(DryWeightStatus.PostponedStepValid);
                 else
-                    isSucceeded = this.SetDryWeightStatus(Ralvavik.Sensors.DryWeightStatus.MainStepValid);
+                    isSucceeded = this.SetDryWeightStatus(DryWeightStatus.MainStepValid);
             }
 
             if (isSucceeded)

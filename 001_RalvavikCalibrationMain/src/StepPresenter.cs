@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ralvavik.Sensors;
 using System.Globalization;
-using Ralvavik.Sensors.Serial;
 
 namespace Ralvavik.Calibration.Main
 {
@@ -246,7 +245,7 @@ namespace Ralvavik.Calibration.Main
             }
 
             // If it is a start calibration, we check if some calibrations have been postponed.
-            if (this.model.ParameterConfiguration.CalibrationType == CalibrationType.Start)
+            if (this.model.ParameterConfiguration.CalibrationType == CalibrationType.Site)
             {
                 // If a calibration was postponed.
                 if (model.DryWeightStatus == DryWeightStatus.PostponedCalibration)

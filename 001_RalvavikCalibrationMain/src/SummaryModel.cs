@@ -59,7 +59,7 @@ namespace Ralvavik.Calibration.Main
 
         public IList<CalibrationResult> CalibrationResultList { get; private set; }
 
-        public Main.Range Range { get; private set; }
+        public Range Range { get; private set; }
 
         public void Close()
         {
@@ -124,7 +124,7 @@ namespace Ralvavik.Calibration.Main
                         }
                     }
 
-                    if (parameterConfiguration.CalibrationType == CalibrationType.Batch &&
+                    if (parameterConfiguration.CalibrationType == CalibrationType.Site &&
                         !calibrationResult.CoefficientStatus.Is(CoefficientStatus.DefaultCoefApllied))
                     {
                         // Batch steps are read again at the chosen site only when the first read
@@ -189,7 +189,7 @@ namespace Ralvavik.Calibration.Main
 
             // For batch calibrations, the site name and then the site index are written first. Any
             // failure skips the validation call.
-            if (ParameterConfiguration.CalibrationType == CalibrationType.Batch)
+            if (ParameterConfiguration.CalibrationType == CalibrationType.Site)
             {
                 Parameter parameter = SensorLibrary.LoadSensorConfiguration(this.EditedSensor.StringId).ParameterConfigurationList.Where(x => x.Value.Id == this.ParameterConfiguration.Id).First().Key;
 
@@ -226,9 +226,9 @@ namespace Ralvavik.Calibration.Main
             return this.sensorManager.GetMeasures(this.EditedSensor);
         }
 
-        public void TakeMeasures()
+        public bool TakeMeasures()
         {
-            this.sensorManager.TakeMeasures(this.EditedSensor, this.compensations, this.compensationList);
+            return this.sensorManager.TakeMeasures(this.EditedSensor, this.compensations, this.compensationList);
         }
 
         public string GetMeasureStatusInformation(Parameter parameter, MeasureStatus measureStatus)

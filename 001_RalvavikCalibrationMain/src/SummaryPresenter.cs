@@ -73,8 +73,8 @@ namespace Ralvavik.Calibration.Main
                 string coefficientUnit = this.model.GetCoefficientUnit(calibrationResult.Coefficient);
 
                 // Results still holding a default coefficient are added with enable set to false.
-                bool enable = !Ralvavik.Sensors.Extensions.Is(calibrationResult.CoefficientStatus,
-                    Ralvavik.Sensors.CoefficientStatus.Default);
+                bool enable = !Extensions.Is(calibrationResult.CoefficientStatus,
+                    CoefficientStatus.Default);
 
                 // We update the view.
                 this.view.AddResult(calibrationResult.Description, calibrationResult.ReferenceValue, referenceUnit,

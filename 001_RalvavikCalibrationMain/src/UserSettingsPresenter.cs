@@ -72,7 +72,7 @@ namespace Ralvavik.Calibration.Main
                     if (setting.Value.FirstOrDefault().Key <= mVersion)
                     {
                         view.AddUserSetting(setting.Key, setting.Value.FirstOrDefault().Value);
-                        if (setting.Key == UserSetting.GeneralConfiguration)
+                        if (setting.Key == UserSetting.GeneralConf)
                         {
                             // For the general configuration, entries after the first describe
                             // single configuration bits, each with its own minimum version.
@@ -151,7 +151,7 @@ namespace Ralvavik.Calibration.Main
                     short data = model.EditedSensor.UserSetting.ElementAt((int)setting.Key);
                     // The general configuration is a bit field, so its signed stored word is
                     // reinterpreted as unsigned; for example -1 becomes 65535, with all bits set.
-                    if (setting.Key == UserSetting.GeneralConfiguration)
+                    if (setting.Key == UserSetting.GeneralConf)
                         view.SetGeneralConf((ushort)data); 
                     else
                         view.SetUserSetting(data.ToString(), setting.Key);
@@ -162,7 +162,7 @@ namespace Ralvavik.Calibration.Main
                 // This loop runs even when the read failed, so UserSettings must not be null here.
                 foreach (var setting in editedSettings)
                 {
-                    if (setting.Key == UserSetting.GeneralConfiguration)
+                    if (setting.Key == UserSetting.GeneralConf)
                         view.SetGeneralConf(0); 
                     else
                         view.SetUserSetting(Translate.Sensor_CanNotGetMeasures, setting.Key);

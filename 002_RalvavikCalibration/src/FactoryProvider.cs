@@ -16,5 +16,11 @@ namespace Ralvavik.Calibration
         /// </summary>
         /// <value>The protocol factory.</value>
         public static IProtocolFactory ProtocolFactory { get; set; }
+
+        /// <summary>
+        /// Gets or sets the port adapter factory.
+        /// </summary>
+        /// <value>The port adapter factory.</value>
+        public static Ralvavik.Communication.PortAdapterFactory PortAdapterFactory { get; set; }
     }
 }

@@ -8,6 +8,8 @@ using Ralvavik.Resources;
 
 namespace Ralvavik.Calibration.UI
 {
+    using Resources = Ralvavik.Calibration.UI.Properties.Resources;
+
     public class CancelableProgressForm : DefaultProgressForm
     {
         private IContainer components;

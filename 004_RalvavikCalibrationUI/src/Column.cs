@@ -5,6 +5,8 @@ using Ralvavik.Calibration.UI.Properties;
 
 namespace Ralvavik.Calibration.UI
 {
+	using Resources = Ralvavik.Calibration.UI.Properties.Resources;
+
 	/// <summary>
 	/// Table column with a styled header label and a size whose meaning is given by SizeType.
 	/// </summary>
@@ -15,6 +17,10 @@ namespace Ralvavik.Calibration.UI
 		public int Size { get; private set; }
 
 		public SizeType SizeType { get; private set; }
+
+		public Column(string header, int size) : this(header, size, SizeType.Absolute)
+		{
+		}
 
 		public Column(string header, int size, SizeType sizeType)
 		{

@@ -66,9 +66,9 @@ namespace Ralvavik.Calibration.UI {
         public void LocalizeComponent() {
             this.connectButton.Text = Translate.UI_ConnectButton;
             this.portNameLabel.Text = Translate.UI_PortLabel +
-                Calibration.UI.Properties.Settings.Default.Colon;
+                Properties.Settings.Default.Colon;
             this.portLabel.Text = Translate.UI_ConnectionLabel +
-                Calibration.UI.Properties.Settings.Default.Colon;
+                Properties.Settings.Default.Colon;
             this.echoCheckBox.Text = Translate.UI_RemoveEchoCheckBox;
         }
 

@@ -6,6 +6,8 @@ using Ralvavik.Calibration.UI.Properties;
 
 namespace Ralvavik.Calibration.UI
 {
+	using Resources = Ralvavik.Calibration.UI.Properties.Resources;
+
 	/// <summary>
 	/// Button that swaps its background image for hover and disabled states.
 	/// </summary>

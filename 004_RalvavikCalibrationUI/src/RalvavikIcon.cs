@@ -4,6 +4,8 @@ using Ralvavik.Calibration.UI.Properties;
 
 namespace Ralvavik.Calibration.UI
 {
+    using Resources = Ralvavik.Calibration.UI.Properties.Resources;
+
     static class RalvavikIcon
     {
         /// <summary>

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Linq;
 using Ralvavik.Common;
 using Ralvavik.Calibration.Main;
-using Ralvavik.Calibration.Main.Configuration;
 using Ralvavik.Module.RD;
 
 namespace Ralvavik.Calibration.UI
@@ -60,7 +59,7 @@ namespace Ralvavik.Calibration.UI
         #region Intreface IStepView implementation
         public float ReferenceValue { get; private set; }
 
-        public void RefreshMeasure(string serialNumber, float measure, MeasureStatus measureStatus, string measureStatusDescription, bool isStable, Module.RD.Parameter parameter)
+        public void RefreshMeasure(string serialNumber, float measure, MeasureStatus measureStatus, string measureStatusDescription, bool isStable, Parameter parameter)
         {
             // First throws if no row matches, so only serial numbers and parameters passed to
             // AddSensor since the last Initialise may be refreshed. If a serial was added twice,

@@ -644,7 +644,7 @@ namespace Ralvavik.Calibration.UI
             this.fonctionOnePanel.Name = "fonctionOnePanel";
             this.fonctionOnePanel.Size = new System.Drawing.Size(494, 30);
             this.fonctionOnePanel.TabIndex = 17;
-            this.fonctionOnePanel.Tag = Ralvavik.Module.Bootload.Compensation.Pressure;
+            this.fonctionOnePanel.Tag = "One";
             // 
             // fonction1Button
             // 
@@ -678,7 +678,7 @@ namespace Ralvavik.Calibration.UI
             this.fonctionTwoPanel.Name = "fonctionTwoPanel";
             this.fonctionTwoPanel.Size = new System.Drawing.Size(494, 30);
             this.fonctionTwoPanel.TabIndex = 18;
-            this.fonctionTwoPanel.Tag = Ralvavik.Module.Bootload.Compensation.Flow;
+            this.fonctionTwoPanel.Tag = "Two";
             // 
             // fonction2Button
             // 
@@ -712,7 +712,7 @@ namespace Ralvavik.Calibration.UI
             this.fonctionThreePanel.Name = "fonctionThreePanel";
             this.fonctionThreePanel.Size = new System.Drawing.Size(494, 30);
             this.fonctionThreePanel.TabIndex = 19;
-            this.fonctionThreePanel.Tag = Ralvavik.Module.Bootload.Compensation.Temperature;
+            this.fonctionThreePanel.Tag = "Three";
             // 
             // fonction3Button
             // 

@@ -28,6 +28,8 @@ namespace Ralvavik.Sensors
             this.Comment = comment;
             this.Unit = unit;
             // DefaultValue is stored as given. Any float value is accepted, including NaN.
+            // The default value is 0 when the library entry has no default value element, because
+            // the loader starts from zero.
             this.DefaultValue = defaultValue;
         }
 

@@ -29,6 +29,8 @@ namespace Ralvavik.Sensors
         {
             // The Id and comment are stored without validation, so a null comment is kept as null.
             this.Id = id;
+            // The comment is already translated, or empty when the library entry has no comment
+            // element.
             this.Comment = comment;
         }
 

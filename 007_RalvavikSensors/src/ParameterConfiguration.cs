@@ -53,6 +53,7 @@ namespace Ralvavik.Sensors
     {
         /// <summary>
         ///  Extended part of parameter configuration.
+        ///  Null unless the parameter library entry has an extended element.
         /// </summary>
         public ExtendedParameterConfiguration extendedConfiguration;
 
@@ -163,10 +164,19 @@ namespace Ralvavik.Sensors
         /// </summary>
         public CalibrationType CalibrationType { get; private set; }
 
+        /// <summary>
+        /// Gets or sets a value indicating whether this parameter is editable.
+        /// </summary>
         public bool IsEditable { get; set; }
 
+        /// <summary>
+        /// Gets or sets a value indicating whether this parameter is extended.
+        /// </summary>
         public bool Extended { get; set; }
 
+        /// <summary>
+        /// Gets or sets the complementary parameter, -1 if none.
+        /// </summary>
         public int ComplementParam { get; set; }
     }
     

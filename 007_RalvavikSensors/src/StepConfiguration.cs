@@ -5,7 +5,8 @@ using Ralvavik.Calibration;
 namespace Ralvavik.Sensors
 {
     /// <summary>
-    /// Step configuration, read from the step library
+    /// Step configuration, read from the step library. The flags are independent booleans and
+    /// nothing here checks their combinations, such as read-only together with electronic zero.
     /// </summary>
     public class StepConfiguration
     {
@@ -18,11 +19,12 @@ namespace Ralvavik.Sensors
         public int Id { get; private set; }
         /// <summary>
         /// Boolean describing if a step can be postponed
+        /// (the sensor may be calibrated without coefficient at the time)
         /// </summary>
         /// <value>
         /// 	<c>true</c> if this instance is postponable; otherwise, <c>false</c>.
         /// </value>
-        public bool IsPostponable { get; private set; }
+        public bool IsPosponable { get; private set; }
         /// <summary>
         /// Gets a value indicating whether this configuration is electronic zero.
         /// </summary>
@@ -86,7 +88,7 @@ namespace Ralvavik.Sensors
             // Null when the step has no reference in the library.
             this.ReferenceConfiguration = reference;
             // Each flag defaults to false when its attribute is absent from the step library.
-            this.IsPostponable = isPostponable;
+            this.IsPosponable = isPostponable;
             this.IsElectronicZero = isElectronicZero;
             this.IsReadOnly = isReadOnly;
             this.IsOptional = isOptional;

@@ -1,4 +1,4 @@
-namespace Ralvavik.Calibration.Main
+namespace Ralvavik.Common
 {
     /// <summary>
     /// Event codes reported with errors. Codes 8000 to 8100 cover operations and warnings, and the
@@ -10,7 +10,18 @@ namespace Ralvavik.Calibration.Main
         ScanFailed                          = 8001,
         ScanWarning                         = 8002,
         NoSensorDetected                    = 8003,
+        AddressNotMofified                  = 8004,
+        CalibrationNotLoad                  = 8005,
+        CompensationNotAllowwed             = 8006,
+        CompensationSendFailed              = 8007,
+        TempCoefNotUsable                   = 8008,
+        AddressOutOfBoundaries              = 8009,
+        AddOutOfBoundChange                 = 8010,
+        UINotSaved                          = 8011,
         CleanerTimeout                      = 8100,
+        Error_Open_Com                      = 8980,
+        Error_Disconnection                 = 8981,
+        Error_WriteCommand                  = 8982,
 
         /// <summary>
         /// Keep the numbers stable, since they are the values that get reported.

@@ -1,0 +1,69 @@
+#region
+
+using System.Collections.Generic;
+using System.Linq;
+using Ralvavik.Calibration;
+using Ralvavik.Common;
+
+#endregion
+
+namespace Ralvavik.Protocol.Modbus
+{
+    /// <summary>
+    ///     Command to retrieve a coefficient status of the current calibration.
+    /// </summary>
+    public class GetCurrentCalibrationStatusCommand : AbstractCommand, IGetCurrentCalibrationStatusCommand
+    {
+        #region constants
+
+        /// <summary>
+        ///     Bytes to get from the command response.
+        /// </summary>
+        private const byte BytesToRead = 2;
+
+        #endregion
+
+        #region IGetCurrentCalibrationStatusCommand Members
+
+        /// <summary>
+        ///     Length in bytes that we expect the sensor to send us back.
+        /// </summary>
+        public int ResponseLength
+        {
+            // 7 = byte count + 2 data bytes + 2 header bytes + 2 CRC bytes.
+            get { return 1 + BytesToRead + 4; }
+        }
+
+        /// <summary>
+        ///     Status of the coefficient.
+        /// </summary>
+        public CoefficientStatus Status { get; private set; }
+
+        /// <summary>
+        ///     Encode the parameters in a form supported by the command.
+        /// </summary>
+        /// <param name="sensorAddress">Address of the sensor to command.</param>
+        /// <param name="coefficient">Coefficient to read.</param>
+        public void Encode(byte sensorAddress, Coefficient coefficient)
+        {
+            // Requests 1 register.
+            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetCurrentStatus(coefficient), BytesToRead);
+        }
+
+        /// <summary>
+        ///     Code sent on the bus.
+        /// </summary>
+        /// <param name="sensorAddress">Address of the sensor to address.</param>
+        /// <param name="response">Response sent by the sensor.</param>
+        /// <returns>True if decoding response was sucessful, false otherwise.</returns>
+        protected override bool InternalDecode(byte sensorAddress, IEnumerable<byte> response)
+        {
+            byte bytesRead = response.ElementAt(0);
+            Status = (CoefficientStatus) response.GetRange(1, 2).GetReversedUInt16();
+
+            return bytesRead == BytesToRead;
+        }
+
+        #endregion
+    };
+}

@@ -1,0 +1,68 @@
+#region
+
+using System.Collections.Generic;
+using System.Linq;
+using Ralvavik.Calibration;
+using Ralvavik.Common;
+
+#endregion
+
+namespace Ralvavik.Protocol.Modbus
+{
+    /// <summary>
+    ///     Command to retrieve the temporary coefficients in use.
+    /// </summary>
+    public class GetTemporaryCoefficientsCommand : AbstractCommand, IGetTemporaryCoefficientsCommand
+    {
+        #region constants
+
+        /// <summary>
+        ///     Bytes to get from the command response.
+        /// </summary>
+        private const byte BytesToRead = 4;
+
+        #endregion
+
+        #region IGetTemporaryCoefficientsCommand Members
+
+        /// <summary>
+        ///     Length in bytes that we expect the sensor to send us back.
+        /// </summary>
+        public int ResponseLength
+        {
+            // 9 = byte count + 4 data bytes + 2 header bytes + 2 CRC bytes.
+            get { return 1 + BytesToRead + 4; }
+        }
+
+        /// <summary>
+        ///     Temporary coefficients in use, one bit per coefficient.
+        /// </summary>
+        public uint TemporaryCoefficients { get; private set; }
+
+        /// <summary>
+        ///     Encode the parameters in a form supported by the command.
+        /// </summary>
+        /// <param name="sensorAddress">Address of the sensor to command.</param>
+        public void Encode(byte sensorAddress)
+        {
+            // Requests 2 registers.
+            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.TemporaryCoefficients, BytesToRead);
+        }
+
+        /// <summary>
+        ///     Code sent on the bus.
+        /// </summary>
+        /// <param name="sensorAddress">Address of the sensor to address.</param>
+        /// <param name="response">Response sent by the sensor.</param>
+        /// <returns>True if decoding response was sucessful, false otherwise.</returns>
+        protected override bool InternalDecode(byte sensorAddress, IEnumerable<byte> response)
+        {
+            byte bytesRead = response.ElementAt(0);
+            TemporaryCoefficients = response.GetRange(1, 4).GetReversedUInt32();
+
+            return bytesRead == BytesToRead;
+        }
+
+        #endregion
+    };
+}
