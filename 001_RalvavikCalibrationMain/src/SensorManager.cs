@@ -78,13 +78,7 @@ namespace Ralvavik.Calibration.Main
         /// </summary>
         public bool Scan()
         {
-            List<byte> addresses = new List<byte>();
-            for (int address = MinimumAddress; address <= MaximumAddress; address++)
-            {
-                addresses.Add((byte)address);
-            }
-
-            bool detected = this.Scan(addresses);
+            bool detected = this.Scan(Enumerable.Range(MinimumAddress, MaximumAddress).Select(x => (byte)x).ToList());
             if (!detected)
             {
                 this.OnError(new ErrorEventArgs(Translate.Main_DetectionFailed, Severity.Warning, (int)eventID.NoSensorDetected));
@@ -93,11 +87,12 @@ namespace Ralvavik.Calibration.Main
         }
 
         /// <summary>
-        /// Scans the known addresses again, except those of the sensors already identified.
+        /// Scans the bus again, skipping the addresses known to be taken and those of the sensors
+        /// already identified.
         /// </summary>
         public bool Scan(IList<byte> knownAddresses, IList<byte> identifiedAddresses)
         {
-            this.Scan(knownAddresses.Distinct().Except(identifiedAddresses).ToList());
+            this.Scan(Enumerable.Range(MinimumAddress, MaximumAddress).Select(x => (byte)x).Except(knownAddresses).Except(identifiedAddresses).ToList());
             return true;
         }
 

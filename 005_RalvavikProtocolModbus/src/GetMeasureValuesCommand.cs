@@ -42,24 +42,54 @@ namespace Ralvavik.Protocol.Modbus
             get { return false; }
         }
 
+        /// <summary>
+        /// Status of the temperature.
+        /// </summary>
         public MeasureStatus TemperatureStatus { get; private set; }
 
+        /// <summary>
+        /// Status of parameter 1.
+        /// </summary>
         public MeasureStatus Parameter1Status { get; private set; }
 
+        /// <summary>
+        /// Status of parameter 2.
+        /// </summary>
         public MeasureStatus Parameter2Status { get; private set; }
 
+        /// <summary>
+        /// Status of parameter 3.
+        /// </summary>
         public MeasureStatus Parameter3Status { get; private set; }
 
+        /// <summary>
+        /// Status of parameter 4.
+        /// </summary>
         public MeasureStatus Parameter4Status { get; private set; }
 
+        /// <summary>
+        /// Value of the temperature.
+        /// </summary>
         public float TemperatureValue { get; private set; }
 
+        /// <summary>
+        /// Value of parameter 1.
+        /// </summary>
         public float Parameter1Value { get; private set; }
 
+        /// <summary>
+        /// Value of parameter 2.
+        /// </summary>
         public float Parameter2Value { get; private set; }
 
+        /// <summary>
+        /// Value of parameter 3.
+        /// </summary>
         public float Parameter3Value { get; private set; }
 
+        /// <summary>
+        /// Value of parameter 4.
+        /// </summary>
         public float Parameter4Value { get; private set; }
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace Ralvavik.Stubs.SensorBus
             }
             if (register == MemoryMapping.ChangeAddressBroadcastInstruction)
             {
-                if (data.Length >= 34 && Encoding.ASCII.GetString(data, 0, 32).Trim() == SerialNumber)
+                if (data.Length >= 34 && Encoding.ASCII.GetString(data, 0, 32).Trim(' ', '\0') == SerialNumber)
                 {
                     Address = (byte)Word(data, 32);
                 }
@@ -325,27 +325,46 @@ namespace Ralvavik.Stubs.SensorBus
         }
 
         /// <summary>
-        ///     Validation (written to the factory log slot): the temporary calibration is stored in
-        ///     the level chosen by TemporarySiteIndex, with its operator and date, and becomes current.
+        ///     Validation (written to the factory log slot): the temporary coefficients in use are
+        ///     stored in the level chosen by TemporarySiteIndex, with the operator and date, and the
+        ///     level becomes current. After a main step of a dry weight calibration (configuration
+        ///     bits 11-13 = MainStepValid), the level's other coefficients are postponed.
         /// </summary>
         private void Validate(Parameter parameter, byte[] information)
         {
             var level = (Level)registers[MemoryMapping.TemporarySiteIndex];
-            var temporary = MemoryMapping.LevelBlock(Level.Temporary);
-            var target = MemoryMapping.LevelBlock(level);
-            // Coefficients, gross values, statuses and references (site name and log stay).
-            Array.Copy(registers, temporary, registers, target, 0xC0);
+            var mask = (uint)registers[MemoryMapping.TemporaryCoefficients] << 16 | registers[MemoryMapping.TemporaryCoefficients + 1];
+            var mainStepValid = (registers[MemoryMapping.GetConfiguration(parameter)] >> 11 & 0x7) == (int)DryWeightStatus.MainStepValid;
+            foreach (Coefficient coefficient in Enum.GetValues(typeof(Coefficient)))
+            {
+                if ((mask & (1u << (int)coefficient)) != 0)
+                {
+                    Array.Copy(registers, MemoryMapping.GetCoefficientValue(Level.Temporary, coefficient), registers, MemoryMapping.GetCoefficientValue(level, coefficient), 2);
+                    Array.Copy(registers, MemoryMapping.GetGrossValue(Level.Temporary, coefficient), registers, MemoryMapping.GetGrossValue(level, coefficient), 2);
+                    Array.Copy(registers, MemoryMapping.GetReferenceValue(Level.Temporary, (Reference)(int)coefficient), registers, MemoryMapping.GetReferenceValue(level, (Reference)(int)coefficient), 2);
+                    registers[MemoryMapping.GetCoefficientStatus(level, coefficient)] = registers[MemoryMapping.GetCoefficientStatus(Level.Temporary, coefficient)];
+                }
+                else if (mainStepValid)
+                {
+                    registers[MemoryMapping.GetCoefficientStatus(level, coefficient)] = (ushort)CoefficientStatus.Postponed;
+                }
+            }
             SetBytes(MemoryMapping.GetCalibrationLogInformation(level, parameter), information);
             LoadLevel(level, parameter);
         }
 
         /// <summary>
-        ///     A level's coefficients, statuses and log become the current calibration.
+        ///     A level's calibrated coefficients, their statuses and the level's log become the
+        ///     current calibration.
         /// </summary>
         private void LoadLevel(Level level, Parameter parameter)
         {
             foreach (Coefficient coefficient in Enum.GetValues(typeof(Coefficient)))
             {
+                if ((registers[MemoryMapping.GetCoefficientStatus(level, coefficient)] & (int)CoefficientStatus.IsCalibrated) == 0)
+                {
+                    continue;
+                }
                 SetFloat(MemoryMapping.GetCurrentValue(coefficient), GetFloat(MemoryMapping.GetCoefficientValue(level, coefficient)));
                 registers[MemoryMapping.GetCurrentStatus(coefficient)] = registers[MemoryMapping.GetCoefficientStatus(level, coefficient)];
             }
