@@ -59,7 +59,9 @@ namespace Ralvavik.Calibration.UI
 			this.panel.Dock = DockStyle.Fill;
 			this.panel.Location = new Point(0, 0);
 			this.panel.Name = "panel";
-			this.panel.Size = new Size(400, 150);
+			// The progress forms anchor their controls to a panel of this size without setting
+			// it themselves; the message box sets its own size before laying out.
+			this.panel.Size = new Size(400, 170);
 			this.panel.TabIndex = 0;
 			// 
 			// titleLabel
@@ -79,7 +81,7 @@ namespace Ralvavik.Calibration.UI
 			// 
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.ClientSize = new Size(400, 150);
+			this.ClientSize = new Size(400, 170);
 			this.Controls.Add(this.panel);
 			this.FormBorderStyle = FormBorderStyle.None;
 			this.Name = "CustomPopup";

@@ -101,12 +101,6 @@ namespace Ralvavik.Stubs.SensorBus
             {
                 SetFloat((ushort)(MemoryMapping.ExtendedParametersValues + 16 + 2 * i), 10f + i);
             }
-            foreach (Parameter parameter in Enum.GetValues(typeof(Parameter)))
-            {
-                // First range, no compensation, no auto-clean.
-                registers[MemoryMapping.GetConfiguration(parameter)] = 0x0100;
-                SetBytes(MemoryMapping.GetCalibrationLogInformation(Level.Factory, parameter), Text("Factory", 16).Concat(Text("00000001012020", 16)).ToArray());
-            }
             SetFloat(MemoryMapping.GetCompensation(Compensation.Temperature), 20f);
             SetFloat(MemoryMapping.GetCompensation(Compensation.Pressure), 1013.25f);
             SetBytes(MemoryMapping.GetSiteName(Level.Factory), Text("Factory", 16));
@@ -117,7 +111,13 @@ namespace Ralvavik.Stubs.SensorBus
                 SetFloat(MemoryMapping.GetCoefficientValue(Level.Factory, coefficient), value);
                 registers[MemoryMapping.GetCoefficientStatus(Level.Factory, coefficient)] = (ushort)CoefficientStatus.IsCalibrated;
             }
-            LoadLevel(Level.Factory, Parameter.Zero);
+            foreach (Parameter parameter in Enum.GetValues(typeof(Parameter)))
+            {
+                // First range, no compensation, no auto-clean.
+                registers[MemoryMapping.GetConfiguration(parameter)] = 0x0100;
+                SetBytes(MemoryMapping.GetCalibrationLogInformation(Level.Factory, parameter), Text("Factory", 16).Concat(Text("00000001012020", 16)).ToArray());
+                LoadLevel(Level.Factory, parameter);
+            }
         }
 
         #endregion
@@ -421,7 +421,7 @@ namespace Ralvavik.Stubs.SensorBus
 
         private static byte[] Text(string text, int length)
         {
-            return Encoding.ASCII.GetBytes(text.PadRight(length).Substring(0, length));
+            return Encoding.ASCII.GetBytes(text.PadRight(length, '\0').Substring(0, length));
         }
 
         private void SetBytes(int register, byte[] data)
