@@ -10,6 +10,7 @@ namespace Ralvavik.Tests
     /// Ralvavik.Common: the conversions the Modbus frames are built and decoded with, the real
     /// time CSV log and the application log.
     /// </summary>
+    [Collection("Log")]
     public class CommonTests
     {
         [Fact]

@@ -17,17 +17,24 @@ namespace Ralvavik.Tests
 {
     /// <summary>
     /// The plug-in modules: the translation operations as the screen asks for them, and the
-    /// broadcast bootload on the stand-in bus.
+    /// broadcast bootload on a stand-in bus of its own.
     /// </summary>
-    [Collection("Bus")]
-    public class ModulesTests
+    public class ModulesTests : IClassFixture<MainTests.Bus>, IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "ralvavik-modules-" + Guid.NewGuid());
 
-        public ModulesTests()
+        private readonly MainTests.Bus bus;
+
+        public ModulesTests(MainTests.Bus bus)
         {
+            this.bus = bus;
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-GB");
             Directory.CreateDirectory(this.folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(this.folder, true);
         }
 
         [Fact]
@@ -72,9 +79,10 @@ namespace Ralvavik.Tests
         public void BootloadSendsTheFirmwareToEverySensorAtOnce()
         {
             // Bootloader shows its progress forms through the program's view factory, posting to
-            // the screen thread as in the program.
-            Type factoryProvider = typeof(Bootloader).Assembly.GetType("Ralvavik.Calibration.Main.FactoryProvider");
-            factoryProvider.GetProperty("ViewFactory").SetValue(null, Activator.CreateInstance(typeof(Bootloader).Assembly.GetType("Ralvavik.Calibration.Main.ViewFactory"), true));
+            // the screen thread as in the program; both are put back for the other tests.
+            IViewFactory views = FactoryProvider.ViewFactory;
+            SynchronizationContext context = SynchronizationContext.Current;
+            FactoryProvider.ViewFactory = new ViewFactory();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             string description = string.Concat("CTZ/Salinity/Temp RALVAVIK".PadRight(32).Select(x => ((int)x).ToString("X2")));
             string file = this.Write("firmware.a43",
@@ -85,16 +93,24 @@ namespace Ralvavik.Tests
                 ":00000001FF\n");
             List<Common.ErrorEventArgs> errors = new List<Common.ErrorEventArgs>();
 
-            using (BootloadModel model = new BootloadModel())
+            try
             {
-                model.ErrorOccurred += (x, e) => errors.Add(e);
-                model.SelectedPort = Port.USB;
-                model.SelectedPortName = "/dev/ttyUSB0";
-                model.Connect();
+                using (BootloadModel model = new BootloadModel())
+                {
+                    model.ErrorOccurred += (x, e) => errors.Add(e);
+                    model.SelectedPort = Port.USB;
+                    model.SelectedPortName = this.bus.PortName;
+                    model.Connect();
 
-                Assert.True(model.Bootload(file));
+                    Assert.True(model.Bootload(file));
+                }
+                Assert.Empty(errors);
             }
-            Assert.Empty(errors);
+            finally
+            {
+                FactoryProvider.ViewFactory = views;
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
 
         private string Write(string name, string content)

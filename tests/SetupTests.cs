@@ -14,7 +14,9 @@ namespace Ralvavik.Tests
     /// <summary>
     /// The installer (003) and the application log, on Mono's local event log: each test points
     /// MONO_EVENTLOG_TYPE at a new folder of its own, so no source is registered when it starts.
+    /// Log's source and log are static: the tests that set them share the collection "Log".
     /// </summary>
+    [Collection("Log")]
     public class SetupTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "ralvavik-eventlog-" + Guid.NewGuid());

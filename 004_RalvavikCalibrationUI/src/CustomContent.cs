@@ -45,8 +45,6 @@ namespace Ralvavik.Calibration.UI
 			// 
 			// CustomContent
 			// 
-			this.AutoScaleDimensions = new SizeF(6F, 13F);
-			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Controls.Add(this.titleLabel);
 			this.Name = "CustomContent";
 			this.Size = new Size(700, 650);

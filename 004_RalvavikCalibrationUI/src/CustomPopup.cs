@@ -59,8 +59,8 @@ namespace Ralvavik.Calibration.UI
 			this.panel.Dock = DockStyle.Fill;
 			this.panel.Location = new Point(0, 0);
 			this.panel.Name = "panel";
-			// The progress forms anchor their controls to a panel of this size without setting
-			// it themselves; the message box sets its own size before laying out.
+			// The progress forms lay out their controls on a panel of this size; the message box
+			// sets its own size first.
 			this.panel.Size = new Size(400, 170);
 			this.panel.TabIndex = 0;
 			// 
@@ -79,8 +79,6 @@ namespace Ralvavik.Calibration.UI
 			// 
 			// CustomPopup
 			// 
-			this.AutoScaleDimensions = new SizeF(6F, 13F);
-			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(400, 170);
 			this.Controls.Add(this.panel);
 			this.FormBorderStyle = FormBorderStyle.None;
