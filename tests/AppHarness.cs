@@ -42,7 +42,7 @@ namespace Ralvavik.Tests
                 port++;
             this.PortName = "/dev/ttyUSB" + port;
             this.Answer = DialogResult.Yes;
-            this.RunBus(sensors.Length == 0 ? new[] { "sensors.txt" } : sensors.Select(x => File.Exists(Path.Combine(root, "stubs", x)) ? Path.Combine(root, "stubs", x) : x).ToArray());
+            this.RunBus((sensors.Length == 0 ? new[] { "sensors.txt" } : sensors).Select(x => File.Exists(Path.Combine(root, "stubs", x)) ? Path.Combine(root, "stubs", x) : x).ToArray());
             Start();
             this.Invoke(() =>
             {
@@ -126,17 +126,19 @@ namespace Ralvavik.Tests
         /// <summary>Clicks a visible, enabled control or menu item (name or text) as a user would, and waits for its handler.</summary>
         public void Click(string name)
         {
+            ToolStripItem item = this.Invoke(() => this.Window.MainMenuStrip.Items.Cast<ToolStripItem>().SelectMany(Flatten).FirstOrDefault(x => x.Name == name || x.Text == name));
+            if (item != null)
+                this.Invoke(item.PerformClick);
+            else
+                this.Click(this.Find(name) ?? new Control(name));
+        }
+
+        public void Click(Control control)
+        {
             this.Invoke(() =>
             {
-                ToolStripItem item = this.Window.MainMenuStrip.Items.Cast<ToolStripItem>().SelectMany(Flatten).FirstOrDefault(x => x.Name == name || x.Text == name);
-                if (item != null)
-                {
-                    item.PerformClick();
-                    return;
-                }
-                Control control = Application.OpenForms.Cast<Form>().Reverse().Select(x => Find(x, name)).FirstOrDefault(x => x != null);
-                if (control == null || !control.Visible || !control.Enabled)
-                    throw new InvalidOperationException(name + (control == null ? " not found" : " not visible or not enabled"));
+                if (!control.Visible || !control.Enabled)
+                    throw new InvalidOperationException(control.Name + " not found, not visible or not enabled");
                 typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
             });
         }
@@ -159,7 +161,11 @@ namespace Ralvavik.Tests
                 {
                     // As a user opens the list, then picks.
                     typeof(ComboBox).GetMethod("OnDropDown", Any).Invoke(control, new object[] { EventArgs.Empty });
-                    ((ComboBox)control).SelectedItem = ((ComboBox)control).Items.Cast<object>().First(x => ((ComboBox)control).GetItemText(x) == value.ToString());
+                    ComboBox combo = (ComboBox)control;
+                    object item = combo.Items.Cast<object>().FirstOrDefault(x => combo.GetItemText(x) == value.ToString());
+                    if (item == null)
+                        throw new InvalidOperationException(value + " not in " + name + ": " + string.Join(", ", combo.Items.Cast<object>().Select(combo.GetItemText)));
+                    combo.SelectedItem = item;
                 }
                 else
                     control.Text = Convert.ToString(value);
@@ -171,6 +177,13 @@ namespace Ralvavik.Tests
         {
             CustomListBox list = this.Find<CustomListBox>(name);
             return this.Invoke(() => list.Items.Select(x => x.SubItems.Select(y => y is Control ? ((Control)y).Text : Convert.ToString(y)).ToArray()).ToList());
+        }
+
+        /// <summary>A cell of a CustomListBox row: a string or the control shown there.</summary>
+        public object Cell(string name, int row, int column)
+        {
+            CustomListBox list = this.Find<CustomListBox>(name);
+            return this.Invoke(() => list.Items[row].SubItems[column]);
         }
 
         /// <summary>Polls the condition on the UI thread until it holds or the timeout passes.</summary>

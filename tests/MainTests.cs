@@ -25,6 +25,8 @@ namespace Ralvavik.Tests
 
         private readonly Bus bus;
 
+        private readonly IViewFactory views = FactoryProvider.ViewFactory;
+
         private readonly List<ErrorEventArgs> errors = new List<ErrorEventArgs>();
 
         public MainTests(Bus bus)
@@ -38,6 +40,7 @@ namespace Ralvavik.Tests
         public void Dispose()
         {
             this.sensorManager.Dispose();
+            FactoryProvider.ViewFactory = this.views;
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,11 +11,25 @@ namespace Ralvavik.Tests
 {
     public class UiJobs1Tests : IDisposable
     {
-        private readonly AppHarness app = new AppHarness("uijobs1");
+        private AppHarness app;
 
         public void Dispose()
         {
             this.app.Dispose();
+        }
+
+        private void Start(params string[] sensors)
+        {
+            this.app = new AppHarness("uijobs1", sensors);
+        }
+
+        /// <summary>The built-in module, connected to the stand-in bus with the echo removed.</summary>
+        private void Connect()
+        {
+            this.app.Click(Translate.UI_ApplicationName);
+            this.app.Set("portCombobox", Translate.Calibration_USBPortName);
+            this.app.Set("portNameCombobox", this.app.PortName);
+            this.app.Click("connectButton");
         }
 
         private void Shot(string name)
@@ -26,6 +41,7 @@ namespace Ralvavik.Tests
         [Fact]
         public void Job1StartChooseTheBuiltInModuleAndExit()
         {
+            this.Start();
             Assert.Equal(4, this.app.Invoke(() => this.app.Find("flowLayoutPanel").Controls.Count));
             this.app.Click(Translate.UI_ApplicationName);
             Assert.NotNull(this.app.Find("connectButton"));
@@ -42,6 +58,7 @@ namespace Ralvavik.Tests
             string echo = ApplicationRegistry.Read(Ralvavik.Calibration.Main.Properties.Settings.Default.RemoveEchoFlag);
             try
             {
+                this.Start();
                 this.app.Click(Translate.UI_ApplicationName);
                 this.app.Set("portCombobox", Translate.Calibration_USBPortName);
                 this.app.Set("portNameCombobox", this.app.PortName);
@@ -65,6 +82,39 @@ namespace Ralvavik.Tests
             {
                 ApplicationRegistry.Write(Ralvavik.Calibration.Main.Properties.Settings.Default.RemoveEchoFlag, echo);
             }
+        }
+    
+        [Fact]
+        public void Job3ScanShowsOneRowPerSensorAndOnePerConflict()
+        {
+            this.Start("sensors-conflict.txt", "7; CTZ00007; CTZ/Salinity/Temp RALVAVIK; 1.05; 19 12 8 0 0; degC mS/cm psu - -");
+            this.Connect();
+            this.app.Click("scanButton");
+            this.Shot("j3");
+            Assert.Equal(new[] { "1", "2", "7" }, this.app.Rows("sensorListBox").Select(x => x[2]).OrderBy(x => x));
+            Assert.Empty(this.app.Messages);
+            Assert.Empty(this.app.Errors);
+        }
+    
+        [Fact]
+        public void Job4ResolveAnAddressConflictAutomaticallyThenBySerialNumber()
+        {
+            this.Start("sensors-conflict.txt");
+            this.Connect();
+            this.app.Click("scanButton");
+            this.app.Click((Control)this.app.Cell("sensorListBox", 1, 5));
+            this.app.Click("detectButton");
+            this.Shot("j4-auto");
+            Assert.Contains(string.Format(Translate.UI_ConflictAtAddressErrorMessage, 1), this.app.Find("stepListBox").Text);
+            this.app.Set("manualResolutionRadioButton", true);
+            this.app.Set("serialNumberComboValue", "CTZ00002");
+            this.app.Set("addressValue", 5);
+            this.app.Click("validAddressButton");
+            Assert.Equal(new[] { Translate.Main_ActionSuccessfull }, this.app.Messages);
+            this.app.Click("backButton");
+            this.Shot("j4-main");
+            Assert.Equal(new[] { "CTZ00001 1", "CTZ00002 5", "ODO00001 2" }, this.app.Rows("sensorListBox").Select(x => x[1] + " " + x[2]).OrderBy(x => x));
+            Assert.Empty(this.app.Errors);
         }
     }
 }
