@@ -146,9 +146,12 @@ namespace Ralvavik.Tests
         /// <summary>Sets a check box, radio button, numeric box, combo box (item by its text) or text box.</summary>
         public void Set(string name, object value)
         {
-            Control control = this.Find(name);
-            if (control == null)
-                throw new InvalidOperationException(name + " not found");
+            this.Set(this.Find(name) ?? new Control(name), value);
+        }
+
+        public void Set(Control control, object value)
+        {
+            string name = control.Name;
             this.Invoke(() =>
             {
                 if (control is CheckBox)

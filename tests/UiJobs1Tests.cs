@@ -116,5 +116,22 @@ namespace Ralvavik.Tests
             Assert.Equal(new[] { "CTZ00001 1", "CTZ00002 5", "ODO00001 2" }, this.app.Rows("sensorListBox").Select(x => x[1] + " " + x[2]).OrderBy(x => x));
             Assert.Empty(this.app.Errors);
         }
+    
+        [Fact]
+        public void Job5ConfigShowsTheChangesSinceTheScanAndLoadConfigWritesTheScanValuesBack()
+        {
+            this.Start();
+            this.Connect();
+            this.app.Click("scanButton");
+            this.app.Click((Control)this.app.Cell("sensorListBox", 0, 5));
+            this.app.Set((Control)this.app.Cell("parameterListBox", 1, 4), "Low conductivity range");
+            this.Shot("j5-sensor");
+            this.app.Click("backButton");
+            this.app.Click("configButton");
+            this.Shot("j5-config");
+            this.app.Click("configLoadButton");
+            this.Shot("j5-load");
+            Assert.Empty(this.app.Errors);
+        }
     }
 }

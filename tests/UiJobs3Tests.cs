@@ -100,23 +100,23 @@ namespace Ralvavik.Tests
             this.app.Click("calibrateButton");
             Assert.True(this.app.WaitFor(() => this.Visible("calibrationButton")));
             this.app.Invoke(() => this.app.Find("parameterFlowLayoutPanel").Controls.Cast<RadioButton>().Last().Checked = true);
-            this.app.Set("siteSelectionValue", "2 - ");
-            this.app.Set("siteNameValue", "River");
-            this.app.Set("operatorNameValue", "Ann");
-            this.Shot("selection");
             foreach (bool validate in new[] { false, true })
             {
+                this.app.Invoke(() => this.app.Find<ComboBox>("siteSelectionValue").SelectedIndex = 1);
+                this.app.Set("siteNameValue", "River");
+                this.app.Set("operatorNameValue", "Ann");
                 this.app.Click("calibrationButton");
                 Assert.True(this.app.WaitFor(() => this.Visible("nextButton")));
-                this.Shot("step");
                 this.app.Click("nextButton");
                 Assert.True(this.app.WaitFor(() => this.Visible("validateCalibrationButton")));
-                this.Shot("summary");
+                Assert.Single(this.app.Rows("logResultsListBox"));
                 this.app.Click(validate ? "validateCalibrationButton" : "rejectCalibrationButton");
                 Assert.True(this.app.WaitFor(() => this.Visible("calibrationButton")));
+                this.app.Invoke(() => this.app.Find("parameterFlowLayoutPanel").Controls.Cast<RadioButton>().Last().Checked = true);
                 string site = this.app.Invoke(() => this.app.Find<ComboBox>("siteSelectionValue").Items[1].ToString());
                 Assert.Equal(validate, site.Contains("River"));
             }
+            this.Shot("sites");
             Assert.Empty(this.app.Errors);
         }
 

@@ -380,10 +380,10 @@ namespace Ralvavik.Calibration.Main
                         CoefficientStatus status;
                         success = sensorManager.GetCurrentCalibrationResult(
                             EditedSensor, stepConfiguration.CoefficientConfiguration.Coefficient, out value, out status);
-                        // When the current coefficient's status is not Default and the parameter
-                        // is editable, the factory value replaces the current value. The status
-                        // list still records the current status.
-                        if (!status.Is(CoefficientStatus.Default) && parameterConfig.IsEditable)
+                        // When the current coefficient's status is Default and the parameter is
+                        // editable, the factory value replaces the current value. The status list
+                        // still records the current status.
+                        if (status.Is(CoefficientStatus.Default) && parameterConfig.IsEditable)
                         {
                             success = sensorManager.GetFactoryCalibrationResult(
                                 EditedSensor, stepConfiguration.CoefficientConfiguration.Coefficient, out value);

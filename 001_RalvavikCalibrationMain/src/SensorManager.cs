@@ -384,7 +384,8 @@ namespace Ralvavik.Calibration.Main
         }
 
         /// <summary>
-        /// Polls the sensor until its cleaner stops; waited tells whether it was still running.
+        /// Polls the sensor until its cleaner stops (the flag tends to 0 while cleaning and to 1 once
+        /// done); waited tells whether it was still running.
         /// </summary>
         public bool WaitCleaner(Sensor sensor, out bool waited)
         {
@@ -405,7 +406,7 @@ namespace Ralvavik.Calibration.Main
                     {
                         success = this.Check(this.calibration.IsCleanerRunning(sensor.Address, out state));
                     }
-                    if (!success || state == 0)
+                    if (!success || state >= 1)
                     {
                         return;
                     }

@@ -352,6 +352,8 @@ namespace Ralvavik.Calibration.UI
 
         private void changeAddressButton_Click(object sender, EventArgs e)
         {
+            TakeTypedValue(addressValue);
+
             if (ChangeAddressRequested != null)
             {
                 // The control limits keep the value between 1 and 247 (0 and 9 for SDI-12), so the
@@ -366,6 +368,8 @@ namespace Ralvavik.Calibration.UI
 
         private void changeSdi12AddressButton_Click(object sender, EventArgs e)
         {
+            TakeTypedValue(sdi12AddressValue);
+
             if (ChangeSdi12AddressRequested != null)
             {
                 ChangeSdi12AddressRequested(this, new AddressEventArgs((byte)sdi12AddressValue.Value));
@@ -373,6 +377,19 @@ namespace Ralvavik.Calibration.UI
 
             sdi12AddressValue.BackColor = Color.White;
             sdi12AddressToolTip.SetToolTip(changeSdi12AddressButton, Resources.Translate.UI_ValidateChangeAddress);
+        }
+
+        /// <summary>
+        /// Takes the number shown in the box into its Value, within its limits: Mono's NumericUpDown
+        /// can keep its old Value after a single typed character.
+        /// </summary>
+        private static void TakeTypedValue(NumericUpDown numericUpDown)
+        {
+            decimal typed;
+            if (decimal.TryParse(numericUpDown.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
+            {
+                numericUpDown.Value = Math.Max(numericUpDown.Minimum, Math.Min(numericUpDown.Maximum, typed));
+            }
         }
 
         private void backButton_Click(object sender, EventArgs e)

@@ -51,6 +51,17 @@ namespace Ralvavik.Stubs.SensorBus
         /// </summary>
         private bool silentBoot;
 
+        /// <summary>
+        ///     Boot lines written since the last header of this sensor (-1: none); the fourth is the
+        ///     file's version record.
+        /// </summary>
+        private int bootLines = -1;
+
+        /// <summary>
+        ///     Firmware of the file being loaded ([major, minor]), running once the bootloader ends.
+        /// </summary>
+        private byte[] loadedFirmware;
+
         #endregion
 
         #region C'Tors
@@ -113,8 +124,9 @@ namespace Ralvavik.Stubs.SensorBus
             }
             foreach (Parameter parameter in Enum.GetValues(typeof(Parameter)))
             {
-                // First range, no compensation, no auto-clean.
-                registers[MemoryMapping.GetConfiguration(parameter)] = 0x0100;
+                // Default (automatic) range, as the library's single ranges are numbered; no
+                // compensation, no auto-clean.
+                registers[MemoryMapping.GetConfiguration(parameter)] = 0x0000;
                 SetBytes(MemoryMapping.GetCalibrationLogInformation(Level.Factory, parameter), Text("Factory", 16).Concat(Text("00000001012020", 16)).ToArray());
                 LoadLevel(Level.Factory, parameter);
             }
@@ -228,6 +240,12 @@ namespace Ralvavik.Stubs.SensorBus
                 {
                     return 0x03;
                 }
+                bootLines = lines.Length == 3 ? 0 : bootLines < 0 ? -1 : bootLines + 1;
+                if (bootLines == 4)
+                {
+                    // Version record: firmware [minor, major] in hex from column 9.
+                    loadedFirmware = new[] { Convert.ToByte(lines[0].Substring(11, 2), 16), Convert.ToByte(lines[0].Substring(9, 2), 16) };
+                }
                 return 0;
             }
             if (register == MemoryMapping.ChangeAddressBroadcastInstruction)
@@ -270,6 +288,7 @@ namespace Ralvavik.Stubs.SensorBus
                     break;
                 case MemoryMapping.ResetTemporaryCalibration:
                     SetBytes(MemoryMapping.LevelBlock(Level.Temporary), new byte[0x400]);
+                    registers[MemoryMapping.TemporarySiteIndex] = 0;
                     break;
                 case MemoryMapping.TemporaryCoefficients:
                     ApplyTemporaryCoefficients();
@@ -280,6 +299,13 @@ namespace Ralvavik.Stubs.SensorBus
                     break;
                 case MemoryMapping.ResetBootloader:
                     BootMode = false;
+                    if (loadedFirmware != null)
+                    {
+                        // Firmware field of the information block (after serial number, protocol and description).
+                        SetBytes(MemoryMapping.SensorInformation + 33, loadedFirmware);
+                    }
+                    loadedFirmware = null;
+                    bootLines = -1;
                     break;
             }
             foreach (Reference reference in Enum.GetValues(typeof(Reference)))
@@ -326,13 +352,23 @@ namespace Ralvavik.Stubs.SensorBus
 
         /// <summary>
         ///     Validation (written to the factory log slot): the temporary coefficients in use are
-        ///     stored in the level chosen by TemporarySiteIndex, with the operator and date, and the
+        ///     stored in the level chosen by TemporarySiteIndex (none chosen: the first free log
+        ///     slot from 2, else 10), with the operator, date and temporary site name, and the
         ///     level becomes current. After a main step of a dry weight calibration (configuration
         ///     bits 11-13 = MainStepValid), the level's other coefficients are postponed.
         /// </summary>
         private void Validate(Parameter parameter, byte[] information)
         {
             var level = (Level)registers[MemoryMapping.TemporarySiteIndex];
+            if (level == Level.Temporary)
+            {
+                level = Enum.GetValues(typeof(Level)).Cast<Level>().Where(x => x > Level.Factory).FirstOrDefault(x => registers[MemoryMapping.GetCalibrationLogInformation(x, parameter)] == 0);
+                level = level == Level.Temporary ? Level.Site10 : level;
+            }
+            if (registers[MemoryMapping.GetSiteName(Level.Temporary)] != 0)
+            {
+                Array.Copy(registers, MemoryMapping.GetSiteName(Level.Temporary), registers, MemoryMapping.GetSiteName(level), 8);
+            }
             var mask = (uint)registers[MemoryMapping.TemporaryCoefficients] << 16 | registers[MemoryMapping.TemporaryCoefficients + 1];
             var mainStepValid = (registers[MemoryMapping.GetConfiguration(parameter)] >> 11 & 0x7) == (int)DryWeightStatus.MainStepValid;
             foreach (Coefficient coefficient in Enum.GetValues(typeof(Coefficient)))
