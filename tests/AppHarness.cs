@@ -14,8 +14,7 @@ namespace Ralvavik.Tests
     /// <summary>
     /// The program as Program.Main joins it (factories, ApplicationModel, ApplicationView,
     /// ApplicationPresenter, the window shown), on one UI thread shared by the whole test run,
-    /// against a stand-in bus of its own on the first free /dev/ttyUSB20.. (the connection screen
-    /// lists only /dev/ttyUSB*). Message boxes are answered by a timer (OK, or Answer for Yes/No)
+    /// against a stand-in bus of its own (StandInBus). Message boxes are answered by a timer (OK, or Answer for Yes/No)
     /// and their texts kept in Messages; file dialogs get FilePath (Cancel when null).
     /// The test process needs LD_PRELOAD set as for the program.
     /// </summary>
@@ -25,7 +24,7 @@ namespace Ralvavik.Tests
 
         private static SynchronizationContext ui;
 
-        private readonly string folder;
+        private static System.Globalization.CultureInfo culture;
 
         private readonly List<string> messages = new List<string>();
 
@@ -35,20 +34,29 @@ namespace Ralvavik.Tests
         /// <param name="sensors">Sensors files (paths, or names in stubs/) and sensor lines.</param>
         public AppHarness(string folder, params string[] sensors)
         {
-            this.folder = Path.Combine(Path.GetTempPath(), "ralvavik-" + folder);
-            string root = Path.GetDirectoryName(Bin);
-            int port = 20;
-            while (File.Exists("/dev/ttyUSB" + port))
-                port++;
-            this.PortName = "/dev/ttyUSB" + port;
+            this.Bus = new StandInBus(folder, sensors);
             this.Answer = DialogResult.Yes;
-            this.RunBus((sensors.Length == 0 ? new[] { "sensors.txt" } : sensors).Select(x => File.Exists(Path.Combine(root, "stubs", x)) ? Path.Combine(root, "stubs", x) : x).ToArray());
             Start();
+            try
+            {
+                this.Build();
+            }
+            catch
+            {
+                this.Bus.Dispose();
+                throw;
+            }
+        }
+
+        /// <summary>Program.Main's steps, from SetGlobalisation (on the culture a new process has) to the window shown.</summary>
+        private void Build()
+        {
             this.Invoke(() =>
             {
                 Application.ThreadException += this.OnThreadException;
-                // Program.Main's steps, from SetGlobalisation to the window shown.
+                Thread.CurrentThread.CurrentCulture = culture;
                 typeof(ApplicationModel).Assembly.GetType("Ralvavik.Calibration.Main.Program").GetMethod("SetGlobalisation", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                this.Culture = Thread.CurrentThread.CurrentCulture.Name;
                 FactoryProvider.ModuleFactory = new ModuleFactory();
                 FactoryProvider.ModelFactory = new ModelFactory();
                 FactoryProvider.ViewFactory = new ViewFactory();
@@ -68,15 +76,23 @@ namespace Ralvavik.Tests
             get { return Path.GetDirectoryName(typeof(ApplicationModel).Assembly.Location); }
         }
 
-        public string PortName { get; private set; }
+        public StandInBus Bus { get; private set; }
+
+        public string PortName
+        {
+            get { return this.Bus.PortName; }
+        }
 
         /// <summary>The bus log: each request and its reply.</summary>
         public string BusLog
         {
-            get { return File.ReadAllText(Path.Combine(this.folder, "sensorbus.log")); }
+            get { return this.Bus.Log; }
         }
 
         public Form Window { get; private set; }
+
+        /// <summary>The culture that Program's SetGlobalisation chose at the start.</summary>
+        public string Culture { get; private set; }
 
         /// <summary>The answer to Yes/No message boxes (Yes or No).</summary>
         public DialogResult Answer { get; set; }
@@ -175,11 +191,11 @@ namespace Ralvavik.Tests
             });
         }
 
-        /// <summary>The rows of a CustomListBox: each sub-item as text (a control gives its Text).</summary>
+        /// <summary>The rows of a CustomListBox: each sub-item as text (a control gives its Text, a list view its items joined by '|').</summary>
         public List<string[]> Rows(string name)
         {
             CustomListBox list = this.Find<CustomListBox>(name);
-            return this.Invoke(() => list.Items.Select(x => x.SubItems.Select(y => y is Control ? ((Control)y).Text : Convert.ToString(y)).ToArray()).ToList());
+            return this.Invoke(() => list.Items.Select(x => x.SubItems.Select(y => y is ListView ? string.Join("|", ((ListView)y).Items.Cast<ListViewItem>().Select(z => z.Text)) : y is Control ? ((Control)y).Text : Convert.ToString(y)).ToArray()).ToList());
         }
 
         /// <summary>A cell of a CustomListBox row: a string or the control shown there.</summary>
@@ -235,7 +251,7 @@ namespace Ralvavik.Tests
             }
             finally
             {
-                this.RunBus(new[] { "stop" });
+                this.Bus.Dispose();
             }
         }
 
@@ -251,6 +267,7 @@ namespace Ralvavik.Tests
                 Application.SetCompatibleTextRenderingDefault(false);
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 ui = SynchronizationContext.Current;
+                culture = Thread.CurrentThread.CurrentCulture;
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true, Name = "UI" };
@@ -304,9 +321,46 @@ namespace Ralvavik.Tests
                 this.errors.Add(e.Exception);
         }
 
-        private void RunBus(string[] arguments)
+    }
+
+    /// <summary>
+    /// The stand-in bus (stubs/start-bus.sh) on the first free /dev/ttyUSB20.. (the connection
+    /// screen lists only /dev/ttyUSB*), its pids and log in a folder of the caller's own.
+    /// </summary>
+    public class StandInBus : IDisposable
+    {
+        private readonly string folder;
+
+        /// <param name="folder">A name of the test class's own.</param>
+        /// <param name="sensors">Sensors files (paths, or names in stubs/) and sensor lines; none: stubs/sensors.txt.</param>
+        public StandInBus(string folder, params string[] sensors)
         {
-            ProcessStartInfo start = new ProcessStartInfo("/bin/sh", "\"" + Path.Combine(Path.GetDirectoryName(Bin), "stubs", "start-bus.sh") + "\" " + string.Join(" ", arguments.Select(x => "\"" + x + "\""))) { UseShellExecute = false };
+            // The process id keeps test runs started at the same time apart.
+            this.folder = Path.Combine(Path.GetTempPath(), "ralvavik-" + folder + "-" + Process.GetCurrentProcess().Id);
+            int port = 20;
+            while (File.Exists("/dev/ttyUSB" + port))
+                port++;
+            this.PortName = "/dev/ttyUSB" + port;
+            string stubs = Path.Combine(Path.GetDirectoryName(AppHarness.Bin), "stubs");
+            this.Run((sensors.Length == 0 ? new[] { "sensors.txt" } : sensors).Select(x => File.Exists(Path.Combine(stubs, x)) ? Path.Combine(stubs, x) : x).ToArray());
+        }
+
+        public string PortName { get; private set; }
+
+        /// <summary>Each request and its reply.</summary>
+        public string Log
+        {
+            get { return File.ReadAllText(Path.Combine(this.folder, "sensorbus.log")); }
+        }
+
+        public void Dispose()
+        {
+            this.Run("stop");
+        }
+
+        private void Run(params string[] arguments)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("/bin/sh", "\"" + Path.Combine(Path.GetDirectoryName(AppHarness.Bin), "stubs", "start-bus.sh") + "\" " + string.Join(" ", arguments.Select(x => "\"" + x + "\""))) { UseShellExecute = false };
             start.EnvironmentVariables["BUS_PORT"] = this.PortName;
             start.EnvironmentVariables["BUS_DIR"] = this.folder;
             using (Process process = Process.Start(start))

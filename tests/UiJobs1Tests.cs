@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Ralvavik.Calibration.Main;
@@ -9,13 +9,20 @@ using Xunit;
 
 namespace Ralvavik.Tests
 {
+    /// <summary>
+    /// Jobs 1 to 5, 18 and 19 through the window, as Program.Main joins the program, against a
+    /// stand-in bus of each test's own (AppHarness).
+    /// </summary>
     public class UiJobs1Tests : IDisposable
     {
+        private static readonly string EchoKey = Ralvavik.Calibration.Main.Properties.Settings.Default.RemoveEchoFlag;
+
         private AppHarness app;
 
         public void Dispose()
         {
-            this.app.Dispose();
+            if (this.app != null)
+                this.app.Dispose();
         }
 
         private void Start(params string[] sensors)
@@ -23,19 +30,14 @@ namespace Ralvavik.Tests
             this.app = new AppHarness("uijobs1", sensors);
         }
 
-        /// <summary>The built-in module, connected to the stand-in bus with the echo removed.</summary>
+        /// <summary>From the connection screen (opened from the module selection if needed), connected to the stand-in's USB port.</summary>
         private void Connect()
         {
-            this.app.Click(Translate.UI_ApplicationName);
+            if (this.app.Find("connectButton") == null)
+                this.app.Click(Translate.UI_ApplicationName);
             this.app.Set("portCombobox", Translate.Calibration_USBPortName);
             this.app.Set("portNameCombobox", this.app.PortName);
             this.app.Click("connectButton");
-        }
-
-        private void Shot(string name)
-        {
-            System.Threading.Thread.Sleep(500);
-            using (Process p = Process.Start(new ProcessStartInfo("import", "-window root /tmp/uij1-" + name + ".png") { UseShellExecute = false })) p.WaitForExit();
         }
 
         [Fact]
@@ -55,56 +57,52 @@ namespace Ralvavik.Tests
         [Fact]
         public void Job2ConnectAndDisconnectAPort()
         {
-            string echo = ApplicationRegistry.Read(Ralvavik.Calibration.Main.Properties.Settings.Default.RemoveEchoFlag);
+            string echo = ApplicationRegistry.Read(EchoKey);
             try
             {
+                ApplicationRegistry.Write(EchoKey, false.ToString());
                 this.Start();
                 this.app.Click(Translate.UI_ApplicationName);
-                this.app.Set("portCombobox", Translate.Calibration_USBPortName);
-                this.app.Set("portNameCombobox", this.app.PortName);
+                Assert.False(this.app.Find<CheckBox>("echoCheckBox").Checked);
                 this.app.Set("echoCheckBox", true);
-                this.Shot("j2-before");
-                this.app.Click("connectButton");
-                this.Shot("j2-main");
+                this.Connect();
                 Assert.NotNull(this.app.Find("scanButton"));
-                Assert.Equal("True", ApplicationRegistry.Read(Ralvavik.Calibration.Main.Properties.Settings.Default.RemoveEchoFlag));
+                Assert.Equal(true.ToString(), ApplicationRegistry.Read(EchoKey));
+
                 this.app.Click("backButton");
                 Assert.Equal(Translate.UI_DisconnectButton, this.app.Find("connectButton").Text);
                 Assert.True(this.app.Find("nextButton").Enabled);
                 this.app.Click("connectButton");
                 Assert.Equal(Translate.UI_ConnectButton, this.app.Find("connectButton").Text);
                 Assert.False(this.app.Find("nextButton").Enabled);
-                this.Shot("j2-after");
                 Assert.Empty(this.app.Messages);
                 Assert.Empty(this.app.Errors);
             }
             finally
             {
-                ApplicationRegistry.Write(Ralvavik.Calibration.Main.Properties.Settings.Default.RemoveEchoFlag, echo);
+                ApplicationRegistry.Write(EchoKey, echo ?? string.Empty);
             }
         }
-    
+
         [Fact]
         public void Job3ScanShowsOneRowPerSensorAndOnePerConflict()
         {
             this.Start("sensors-conflict.txt", "7; CTZ00007; CTZ/Salinity/Temp RALVAVIK; 1.05; 19 12 8 0 0; degC mS/cm psu - -");
             this.Connect();
             this.app.Click("scanButton");
-            this.Shot("j3");
             Assert.Equal(new[] { "1", "2", "7" }, this.app.Rows("sensorListBox").Select(x => x[2]).OrderBy(x => x));
             Assert.Empty(this.app.Messages);
             Assert.Empty(this.app.Errors);
         }
-    
+
         [Fact]
-        public void Job4ResolveAnAddressConflictAutomaticallyThenBySerialNumber()
+        public void Job4DetectReportsTheConflictAndAChangeBySerialNumberResolvesIt()
         {
             this.Start("sensors-conflict.txt");
             this.Connect();
             this.app.Click("scanButton");
             this.app.Click((Control)this.app.Cell("sensorListBox", 1, 5));
             this.app.Click("detectButton");
-            this.Shot("j4-auto");
             Assert.Contains(string.Format(Translate.UI_ConflictAtAddressErrorMessage, 1), this.app.Find("stepListBox").Text);
             this.app.Set("manualResolutionRadioButton", true);
             this.app.Set("serialNumberComboValue", "CTZ00002");
@@ -112,11 +110,10 @@ namespace Ralvavik.Tests
             this.app.Click("validAddressButton");
             Assert.Equal(new[] { Translate.Main_ActionSuccessfull }, this.app.Messages);
             this.app.Click("backButton");
-            this.Shot("j4-main");
             Assert.Equal(new[] { "CTZ00001 1", "CTZ00002 5", "ODO00001 2" }, this.app.Rows("sensorListBox").Select(x => x[1] + " " + x[2]).OrderBy(x => x));
             Assert.Empty(this.app.Errors);
         }
-    
+
         [Fact]
         public void Job5ConfigShowsTheChangesSinceTheScanAndLoadConfigWritesTheScanValuesBack()
         {
@@ -125,13 +122,66 @@ namespace Ralvavik.Tests
             this.app.Click("scanButton");
             this.app.Click((Control)this.app.Cell("sensorListBox", 0, 5));
             this.app.Set((Control)this.app.Cell("parameterListBox", 1, 4), "Low conductivity range");
-            this.Shot("j5-sensor");
             this.app.Click("backButton");
             this.app.Click("configButton");
-            this.Shot("j5-config");
+            List<string[]> rows = this.app.Rows("sensorListBox");
+            Assert.Equal(new[] { "CTZ00001 " + Translate.UI_flagModified, "ODO00001 " + Translate.UI_flagScanned }, rows.Where(x => x[1] != "").Select(x => x[1] + " " + x[4]));
+            Assert.Contains("Specific conductivity|Auto|Low conductivity range", rows.Select(x => x[3]));
             this.app.Click("configLoadButton");
-            this.Shot("j5-load");
+            rows = this.app.Rows("sensorListBox");
+            Assert.Equal(Translate.UI_flagScanned, rows.Single(x => x[1] == "CTZ00001")[4]);
+            Assert.Contains("Specific conductivity|Auto|Auto", rows.Select(x => x[3]));
             Assert.Empty(this.app.Errors);
+        }
+
+        [Fact]
+        public void Job18TheCommandLogWindowShowsEveryFrameAndSavesThemToAFile()
+        {
+            this.Start();
+            this.Connect();
+            this.app.Click("commandLogsMenuItem");
+            this.app.Click("scanButton");
+            this.app.FilePath = Path.Combine(Path.GetTempPath(), "uijobs1-commands-" + Guid.NewGuid() + ".txt");
+            Assert.True(this.app.WaitFor(() => this.app.Find("richTextBox").Text.Contains("R: 02 11 ")));
+            this.app.Click("saveLogButton");
+            string[] lines = File.ReadAllLines(this.app.FilePath);
+            File.Delete(this.app.FilePath);
+            Assert.Contains(lines, x => x.Contains("C: 01 11 C0 2C"));
+            Assert.Contains(lines, x => x.Contains("R: 01 11 20 43 54 5A"));
+            Assert.Equal(this.app.Invoke(() => ((RichTextBox)this.app.Find("richTextBox")).Lines), lines);
+            Assert.Empty(this.app.Errors);
+        }
+
+        [Fact]
+        public void Job19TheLanguageChosenIsSavedAndUsedAtTheNextStartAndTheVersionIsShown()
+        {
+            // A second language: the shipped file under another id, moved in whole.
+            string folder = Path.Combine(AppHarness.Bin, "Languages", "de-DE");
+            string draft = Path.Combine(AppHarness.Bin, "uijobs1-" + Guid.NewGuid());
+            Directory.CreateDirectory(draft);
+            File.WriteAllText(Path.Combine(draft, "Resources.xml"), File.ReadAllText(Path.Combine(AppHarness.Bin, "Languages", "en-GB", "Resources.xml")).Replace("Id=\"en-GB\" Name=\"English\"", "Id=\"de-DE\" Name=\"Deutsch\""));
+            Directory.Move(draft, folder);
+            string key = Ralvavik.Calibration.Main.Properties.Settings.Default.RegistryLanguage;
+            string language = ApplicationRegistry.Read(key);
+            try
+            {
+                this.Start();
+                this.app.Click("Deutsch");
+                Assert.Equal(new[] { Translate.UI_RestartToApplyChanges }, this.app.Messages);
+                Assert.Equal("de-DE", ApplicationRegistry.Read(key));
+                this.app.Click("aboutMenuItem");
+                Assert.Contains(Translate.UI_SoftwareVersionLabel + " : " + typeof(ApplicationModel).Assembly.GetName().Version, this.app.Messages.Last());
+                this.app.Dispose();
+
+                this.Start();
+                Assert.Equal("de-DE", this.app.Culture);
+                Assert.Empty(this.app.Errors);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+                ApplicationRegistry.Write(key, language ?? string.Empty);
+            }
         }
     }
 }
