@@ -211,21 +211,17 @@ namespace Ralvavik.Tests
         /// </summary>
         public class Bus : IDisposable
         {
-            private readonly string folder = Path.Combine(Path.GetTempPath(), "ralvavik-calibration-bus");
-
-            private readonly string script;
+            private readonly StandInBus bus;
 
             public Bus()
             {
                 Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-GB");
-                string root = Path.GetDirectoryName(Path.GetDirectoryName(typeof(Calibration).Assembly.Location));
-                this.script = Path.Combine(root, "stubs", "start-bus.sh");
-                this.Run(Path.Combine(root, "stubs", "sensors.txt"),
-                    "\"5; CTZ00005; CTZ/Salinity/Temp RALVAVIK; 1.05; 20 10 8 0 0; degC mS/cm psu - -\"",
-                    "\"5; CTZ00006; CTZ/Salinity/Temp RALVAVIK; 1.05; 21 11 8 0 0; degC mS/cm psu - -\"",
-                    "\"7; CTZ00007; CTZ/Salinity/Temp RALVAVIK; 1.05; 19 12 8 0 0; degC mS/cm psu - -\"");
+                this.bus = new StandInBus("calibration", "sensors.txt",
+                    "5; CTZ00005; CTZ/Salinity/Temp RALVAVIK; 1.05; 20 10 8 0 0; degC mS/cm psu - -",
+                    "5; CTZ00006; CTZ/Salinity/Temp RALVAVIK; 1.05; 21 11 8 0 0; degC mS/cm psu - -",
+                    "7; CTZ00007; CTZ/Salinity/Temp RALVAVIK; 1.05; 19 12 8 0 0; degC mS/cm psu - -");
                 this.Calibration = new Calibration();
-                if (!this.Calibration.Connect(Port.USB, Path.Combine(this.folder, "ttyUSB0"), true))
+                if (!this.Calibration.Connect(Port.USB, this.bus.PortName, true))
                 {
                     this.Error = "LD_PRELOAD=" + Environment.GetEnvironmentVariable("LD_PRELOAD") + ": " + this.Calibration.ErrorDetail.Message;
                 }
@@ -238,18 +234,7 @@ namespace Ralvavik.Tests
             public void Dispose()
             {
                 this.Calibration.Dispose();
-                this.Run("stop");
-            }
-
-            private void Run(params string[] arguments)
-            {
-                ProcessStartInfo start = new ProcessStartInfo("/bin/sh", "\"" + this.script + "\" " + string.Join(" ", arguments)) { UseShellExecute = false };
-                start.EnvironmentVariables["BUS_PORT"] = Path.Combine(this.folder, "ttyUSB0");
-                start.EnvironmentVariables["BUS_DIR"] = this.folder;
-                using (Process process = Process.Start(start))
-                {
-                    process.WaitForExit();
-                }
+                this.bus.Dispose();
             }
         }
     }

@@ -15,8 +15,7 @@ namespace Ralvavik.Tests
 {
     /// <summary>
     /// SensorManager and ConnectionModel against the stand-in bus: a bus of their own
-    /// (stubs/sensors-conflict.txt: two sensors share address 1, ODO00001 at 2) and, for the port
-    /// list, the bus that .ci/run starts on /dev/ttyUSB0. The test process needs LD_PRELOAD set as
+    /// (stubs/sensors-conflict.txt: two sensors share address 1, ODO00001 at 2). The test process needs LD_PRELOAD set as
     /// for the program.
     /// </summary>
     public class MainTests : IClassFixture<MainTests.Bus>, IDisposable
@@ -82,9 +81,9 @@ namespace Ralvavik.Tests
             bool connected = false;
             model.ConnectionRequested += (x, y) => connected = true;
 
-            Assert.Contains("/dev/ttyUSB0", model.PortNames(Port.USB));
+            Assert.Contains(this.bus.PortName, model.PortNames(Port.USB));
             model.SelectedPort = Port.USB;
-            model.SelectedPortName = "/dev/ttyUSB0";
+            model.SelectedPortName = this.bus.PortName;
             model.Connect();
 
             Assert.True(connected && model.IsConnected);
@@ -106,41 +105,12 @@ namespace Ralvavik.Tests
         }
 
         /// <summary>
-        /// The stand-in bus on a pty of its own; the scan's progress forms are stand-ins that close
-        /// when the scan ends.
+        /// The stand-in bus on a pty of its own (stubs/sensors-conflict.txt).
         /// </summary>
-        public class Bus : IDisposable
+        public class Bus : StandInBus
         {
-            private readonly string folder = Path.Combine(Path.GetTempPath(), "ralvavik-main-bus");
-
-            private readonly string script;
-
-            public Bus()
+            public Bus() : base("main", "sensors-conflict.txt")
             {
-                string stubs = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(typeof(Sensor).Assembly.Location)), "stubs");
-                this.script = Path.Combine(stubs, "start-bus.sh");
-                this.Run(Path.Combine(stubs, "sensors-conflict.txt"));
-            }
-
-            public string PortName
-            {
-                get { return Path.Combine(this.folder, "ttyUSB0"); }
-            }
-
-            public void Dispose()
-            {
-                this.Run("stop");
-            }
-
-            private void Run(string argument)
-            {
-                ProcessStartInfo start = new ProcessStartInfo("/bin/sh", "\"" + this.script + "\" \"" + argument + "\"") { UseShellExecute = false };
-                start.EnvironmentVariables["BUS_PORT"] = this.PortName;
-                start.EnvironmentVariables["BUS_DIR"] = this.folder;
-                using (Process process = Process.Start(start))
-                {
-                    process.WaitForExit();
-                }
             }
         }
 
