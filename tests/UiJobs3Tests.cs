@@ -1,12 +1,13 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
+using Ralvavik.Calibration;
 using Ralvavik.Calibration.UI;
 using Ralvavik.Common;
+using Ralvavik.Protocol.Modbus;
 using Ralvavik.Resources;
+using Ralvavik.Sensors;
 using Xunit;
 
 namespace Ralvavik.Tests
@@ -17,7 +18,7 @@ namespace Ralvavik.Tests
     /// </summary>
     public class UiJobs3Tests : IDisposable
     {
-        private readonly AppHarness app = new AppHarness("uijobs3", "sensors.txt");
+        private readonly AppHarness app = new AppHarness("uijobs3");
 
         public void Dispose()
         {
@@ -28,7 +29,6 @@ namespace Ralvavik.Tests
         public void ParameterDetailShowsHistoryAndCurrentCoefficients()
         {
             this.OpenParameter("CTZ00001", "Param_SpecificConductivity");
-            this.Shot("parameter");
             var history = this.app.Rows("calibrationLogListBox");
             Assert.Equal(10, history.Count);
             Assert.Contains("Factory", history[0]);
@@ -44,7 +44,6 @@ namespace Ralvavik.Tests
             this.app.Set("offsetValue", "2");
             this.app.Click("changeOffsetButton");
             Assert.True(this.app.WaitForMessage(Translate.Main_ActionSuccessfull));
-            this.Shot("offset");
             Assert.NotEqual("0.000", this.app.Rows("currentCalibrationListBox")[0][1]);
             this.app.Click("resetCoefficientsButton");
             Assert.True(this.app.WaitFor(() => this.app.Messages.Count(x => x == Translate.Main_ActionSuccessfull) == 2));
@@ -56,16 +55,15 @@ namespace Ralvavik.Tests
         public void LogEntryIsShownRenamedAndLoaded()
         {
             this.OpenParameter("CTZ00001", "Param_SpecificConductivity");
-            this.ClickCell("calibrationLogListBox", "1" + ".", 5);
+            this.ClickCell("calibrationLogListBox", "1.", 5);
             Assert.True(this.app.WaitFor(() => this.Visible("logResultsListBox")));
-            this.Shot("log");
             Assert.NotEmpty(this.app.Rows("logResultsListBox"));
             Assert.Equal("Factory", this.app.Find("siteNameValue").Text);
             this.app.Set("siteNameValue", "Lake");
             this.app.Click("changeSiteNameButton");
             Assert.True(this.app.WaitFor(() => this.Visible("calibrationLogListBox")));
             Assert.Contains("Lake", this.app.Rows("calibrationLogListBox")[0]);
-            this.ClickCell("calibrationLogListBox", "1" + ".", 5);
+            this.ClickCell("calibrationLogListBox", "1.", 5);
             Assert.True(this.app.WaitFor(() => this.Visible("loadButton")));
             this.app.Click("loadButton");
             Assert.True(this.app.WaitFor(() => this.Visible("calibrationLogListBox")));
@@ -81,14 +79,23 @@ namespace Ralvavik.Tests
             this.OpenMain();
             this.app.Click("realTimeButton");
             Assert.True(this.app.WaitFor(() => this.Visible("realTimeListBox") && this.app.Rows("realTimeListBox").Count > 2));
+            this.app.Set("movingAverageValue", 10);
+            this.app.Click("movingAverageButton");
+            Control compensation = this.app.Invoke(() => this.app.Find("flowLayoutPanel").Controls[0].Controls[0]);
+            this.app.Set(this.app.Invoke(() => compensation.Controls.OfType<TextBox>().First()), "21");
+            this.app.Click(this.app.Invoke(() => compensation.Controls.OfType<CustomSmallButton>().First()));
+            this.app.Set(this.app.Invoke(() => this.app.Find<CustomListBox>("realTimeListBox").Items[0].SubItems.OfType<CheckBox>().First()), true);
+            this.app.Set((Control)this.app.Cell("realTimeListBox", 2, 6), SensorLibrary.LoadSensorConfiguration("CTZ/Salinity/Temp RALVAVIK").ParameterConfigurationList[Parameter.One].RangeConfigurationList[Range.HIGH].Comment);
+            Assert.True(this.app.WaitFor(() => this.app.Messages.Count(x => x == Translate.Main_ActionSuccessfull) == 2));
+            Assert.Contains(string.Format("01-10-{0:X2}-{1:X2}-00-01-02-00-0A", MemoryMapping.MovingAverage >> 8, MemoryMapping.MovingAverage & 0xFF), this.app.BusLog);
             this.app.FilePath = file;
             this.app.Click("logButton");
             Assert.True(this.app.WaitFor(() => File.Exists(file) && File.ReadAllLines(file).Length >= 5, 20000));
-            this.Shot("realtime");
             this.app.Click("logButton");
             string[] lines = File.ReadAllLines(file);
             Assert.Contains("CTZ00001", lines[0]);
             Assert.Contains("ODO00001", lines[0]);
+            Assert.Contains(";12.3;", lines[3]);
             Assert.Empty(this.app.Errors);
         }
 
@@ -96,7 +103,7 @@ namespace Ralvavik.Tests
         public void CalibrationIsStoredAfterValidationOnly()
         {
             this.OpenMain();
-            this.app.Invoke(() => ((CheckBox)this.app.Find<CustomListBox>("sensorListBox").Items[1].SubItems[0]).Checked = false);
+            this.app.Set((Control)this.app.Cell("sensorListBox", 1, 0), false);
             this.app.Click("calibrateButton");
             Assert.True(this.app.WaitFor(() => this.Visible("calibrationButton")));
             this.app.Invoke(() => this.app.Find("parameterFlowLayoutPanel").Controls.Cast<RadioButton>().Last().Checked = true);
@@ -116,7 +123,6 @@ namespace Ralvavik.Tests
                 string site = this.app.Invoke(() => this.app.Find<ComboBox>("siteSelectionValue").Items[1].ToString());
                 Assert.Equal(validate, site.Contains("River"));
             }
-            this.Shot("sites");
             Assert.Empty(this.app.Errors);
         }
 
@@ -135,12 +141,7 @@ namespace Ralvavik.Tests
         {
             this.app.Click(Translate.UI_ApplicationName);
             Assert.True(this.app.WaitFor(() => this.Visible("connectButton")));
-            this.app.Invoke(() =>
-            {
-                ComboBox ports = this.app.Find<ComboBox>("portCombobox");
-                ports.SelectedIndex = ports.Items.Cast<object>().ToList().FindIndex(x => (Port)x.GetType().GetProperty("Port").GetValue(x) == Port.USB);
-            });
-            this.app.Invoke(() => this.app.Find("portNameCombobox").GetType().GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.app.Find("portNameCombobox"), new object[] { EventArgs.Empty }));
+            this.app.Set("portCombobox", Port.USB.GetDescription());
             this.app.Set("portNameCombobox", this.app.PortName);
             this.app.Click("connectButton");
             Assert.True(this.app.WaitFor(() => this.Visible("scanButton")));
@@ -157,20 +158,8 @@ namespace Ralvavik.Tests
         /// <summary>Clicks the control in a list row: the first row holding that text, at that column.</summary>
         private void ClickCell(string list, string text, int column)
         {
-            this.app.Invoke(() =>
-            {
-                Item row = this.app.Find<CustomListBox>(list).Items.First(x => x.SubItems.Any(y => (y is Control ? ((Control)y).Text : Convert.ToString(y)) == text));
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row.SubItems[column], new object[] { EventArgs.Empty });
-            });
-        }
-
-        private void Shot(string name)
-        {
-            System.Threading.Thread.Sleep(500);
-            using (Process process = Process.Start(new ProcessStartInfo("import", "-window root /tmp/uij3-" + name + ".png") { UseShellExecute = false }))
-            {
-                process.WaitForExit();
-            }
+            Control cell = this.app.Invoke(() => (Control)this.app.Find<CustomListBox>(list).Items.First(x => x.SubItems.Any(y => (y is Control ? ((Control)y).Text : Convert.ToString(y)) == text)).SubItems[column]);
+            this.app.Click(cell);
         }
     }
 }

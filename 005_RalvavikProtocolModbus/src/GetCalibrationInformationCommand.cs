@@ -1,9 +1,12 @@
 #region
 
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Ralvavik.Calibration;
 using Ralvavik.Common;
+using Ralvavik.Resources;
 
 #endregion
 
@@ -41,7 +44,8 @@ namespace Ralvavik.Protocol.Modbus
         public string OperatorName { get; private set; }
 
         /// <summary>
-        ///     Date, seconds first and year last (ssmmhhDDMMYYYY).
+        ///     Date, as the translation culture writes it; sent seconds first and year last
+        ///     (ssmmhhDDMMYYYY), kept as sent when it is not such a date.
         /// </summary>
         public string Date { get; private set; }
 
@@ -77,6 +81,11 @@ namespace Ralvavik.Protocol.Modbus
             byte bytesRead = response.ElementAt(0);
             OperatorName = response.GetRange(1, 16).GetString().Trim();
             Date = response.GetRange(17, 16).GetString().Trim();
+            DateTime date;
+            if (DateTime.TryParseExact(Date, "ssmmHHddMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+            {
+                Date = date.ToString(Translate.CultureInfo);
+            }
 
             return bytesRead == BytesToRead;
         }
