@@ -106,7 +106,7 @@ namespace Ralvavik.Tests
             Assert.Contains(string.Format(Translate.UI_ConflictAtAddressErrorMessage, 1), this.app.Find("stepListBox").Text);
             this.app.Set("manualResolutionRadioButton", true);
             this.app.Set("serialNumberComboValue", "CTZ00002");
-            this.app.Set("addressValue", 5);
+            this.app.Invoke(() => this.app.Find("addressValue").Text = "5");
             this.app.Click("validAddressButton");
             Assert.Equal(new[] { Translate.Main_ActionSuccessfull }, this.app.Messages);
             this.app.Click("backButton");
