@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Ralvavik.Calibration.Main;
 using Ralvavik.Calibration.UI;
+using Ralvavik.Resources;
 
 namespace Ralvavik.Tests
 {
@@ -106,6 +107,16 @@ namespace Ralvavik.Tests
         public List<string> Messages
         {
             get { lock (this.messages) return this.messages.ToList(); }
+        }
+
+        /// <summary>Chooses the module unless its connection screen is shown, then connects to the stand-in's USB port.</summary>
+        public void Connect(string module)
+        {
+            if (this.Find("connectButton") == null)
+                this.Click(module);
+            this.Set("portCombobox", Translate.Calibration_USBPortName);
+            this.Set("portNameCombobox", this.PortName);
+            this.Click("connectButton");
         }
 
         public void Invoke(Action action)
@@ -341,8 +352,14 @@ namespace Ralvavik.Tests
             while (File.Exists("/dev/ttyUSB" + port))
                 port++;
             this.PortName = "/dev/ttyUSB" + port;
+            this.Plug(sensors.Length == 0 ? new[] { "sensors.txt" } : sensors);
+        }
+
+        /// <summary>Starts the simulator with these sensors; on the line already up, it alone restarts (sensors plugged in or out).</summary>
+        public void Plug(params string[] sensors)
+        {
             string stubs = Path.Combine(Path.GetDirectoryName(AppHarness.Bin), "stubs");
-            this.Run((sensors.Length == 0 ? new[] { "sensors.txt" } : sensors).Select(x => File.Exists(Path.Combine(stubs, x)) ? Path.Combine(stubs, x) : x).ToArray());
+            this.Run(sensors.Select(x => File.Exists(Path.Combine(stubs, x)) ? Path.Combine(stubs, x) : x).ToArray());
         }
 
         public string PortName { get; private set; }

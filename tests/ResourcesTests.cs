@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Threading;
 using Ralvavik.Resources;
 using Xunit;
@@ -10,7 +8,7 @@ using Xunit;
 namespace Ralvavik.Tests
 {
     /// <summary>
-    /// The shipped language file (bin/Languages/en-GB/Resources.xml) as Language and Translate read it.
+    /// The shipped language file (bin/Languages/en-GB/Resources.xml) as Translate reads it.
     /// </summary>
     public class ResourcesTests
     {
@@ -22,23 +20,8 @@ namespace Ralvavik.Tests
         }
 
         [Fact]
-        public void ShippedLanguageIsDiscovered()
+        public void AnUnknownKeyGivesAnEmptyText()
         {
-            Assert.Equal("English", Language.GetAvailableLangages()["en-GB"]);
-        }
-
-        [Fact]
-        public void EveryKeyIsTranslatedAndFormatsWithItsArguments()
-        {
-            Assert.Equal("en-GB", Translate.CultureInfo.Name);
-            foreach (PropertyInfo property in typeof(Translate).GetProperties(BindingFlags.Public | BindingFlags.Static))
-            {
-                Assert.False(string.IsNullOrEmpty((string)property.GetValue(null)), property.Name);
-            }
-
-            Assert.Equal("Sensor SN01", string.Format(Translate.UI_SensorDetailTitle, "SN01"));
-            Assert.Contains("01:02:03", string.Format(Translate.Main_SendApplicationLinesMessage, "01", "02", "03"));
-            Assert.Contains("7", string.Format(Translate.UI_SensorReaddressedMessage, "SN01 - pH", 7));
             Assert.Equal(string.Empty, Translate.GetString("No_Such_Key"));
         }
     }

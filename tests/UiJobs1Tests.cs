@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Ralvavik.Calibration.Main;
 using Ralvavik.Resources;
+using Ralvavik.Sensors;
 using Xunit;
 
 namespace Ralvavik.Tests
@@ -30,14 +31,9 @@ namespace Ralvavik.Tests
             this.app = new AppHarness("uijobs1", sensors);
         }
 
-        /// <summary>From the connection screen (opened from the module selection if needed), connected to the stand-in's USB port.</summary>
         private void Connect()
         {
-            if (this.app.Find("connectButton") == null)
-                this.app.Click(Translate.UI_ApplicationName);
-            this.app.Set("portCombobox", Translate.Calibration_USBPortName);
-            this.app.Set("portNameCombobox", this.app.PortName);
-            this.app.Click("connectButton");
+            this.app.Connect(Translate.UI_ApplicationName);
         }
 
         [Fact]
@@ -96,21 +92,34 @@ namespace Ralvavik.Tests
         }
 
         [Fact]
-        public void Job4DetectReportsTheConflictAndAChangeBySerialNumberResolvesIt()
+        public void Job4ConflictsAreResolvedAutomaticallyAsSensorsArePluggedInAndBySerialNumber()
         {
             this.Start("sensors-conflict.txt");
             this.Connect();
             this.app.Click("scanButton");
             this.app.Click((Control)this.app.Cell("sensorListBox", 1, 5));
+            // One CTZ plugged in, Detect; then the second at the same address, Detect: the first moves to the first free address.
+            this.app.Bus.Plug("sensors.txt");
             this.app.Click("detectButton");
-            Assert.Contains(string.Format(Translate.UI_ConflictAtAddressErrorMessage, 1), this.app.Find("stepListBox").Text);
+            Assert.Contains(string.Format(Translate.UI_SensorDetectedAtAddressMessage, 1) + " : CTZ00001", this.app.Find("stepListBox").Text);
+            this.app.Bus.Plug("sensors-conflict.txt");
+            this.app.Click("detectButton");
+            string steps = this.app.Find("stepListBox").Text;
+            Assert.Contains(string.Format(Translate.UI_ConflictAtAddressErrorMessage, 1), steps);
+            Assert.Contains(string.Format(Translate.UI_SensorReaddressedMessage, "CTZ00001 - " + SensorLibrary.LoadSensorConfiguration("CTZ/Salinity/Temp RALVAVIK").Description, 3), steps);
+            Assert.Contains(string.Format(Translate.UI_SensorDetectedAtAddressMessage, 1) + " : CTZ00002", steps);
+            Assert.DoesNotContain(Translate.Main_ConflictResolutionFailed, steps);
+
             this.app.Set("manualResolutionRadioButton", true);
-            this.app.Set("serialNumberComboValue", "CTZ00002");
-            this.app.Invoke(() => this.app.Find("addressValue").Text = "5");
-            this.app.Click("validAddressButton");
-            Assert.Equal(new[] { Translate.Main_ActionSuccessfull }, this.app.Messages);
+            foreach (string change in new[] { "CTZ00002 5", "ODO00001 6" })
+            {
+                this.app.Set("serialNumberComboValue", change.Split(' ')[0]);
+                this.app.Invoke(() => this.app.Find("addressValue").Text = change.Split(' ')[1]);
+                this.app.Click("validAddressButton");
+            }
+            Assert.Equal(new[] { Translate.Main_ActionSuccessfull, Translate.Main_ActionSuccessfull }, this.app.Messages);
             this.app.Click("backButton");
-            Assert.Equal(new[] { "CTZ00001 1", "CTZ00002 5", "ODO00001 2" }, this.app.Rows("sensorListBox").Select(x => x[1] + " " + x[2]).OrderBy(x => x));
+            Assert.Equal(new[] { "CTZ00001 3", "CTZ00002 5", "ODO00001 6" }, this.app.Rows("sensorListBox").Select(x => x[1] + " " + x[2]).OrderBy(x => x));
             Assert.Empty(this.app.Errors);
         }
 

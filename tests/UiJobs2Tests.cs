@@ -201,10 +201,8 @@ namespace Ralvavik.Tests
             {
                 this.App = new AppHarness("uijobs2");
                 this.App.Click(Translate.UI_ApplicationName);
-                this.App.Set("portCombobox", Translate.Calibration_USBPortName);
-                this.App.Set("portNameCombobox", this.App.PortName);
                 this.App.Set("echoCheckBox", true);
-                this.App.Click("connectButton");
+                this.App.Connect(Translate.UI_ApplicationName);
                 this.App.Click("scanButton");
                 Assert.True(this.App.WaitFor(() => this.App.Rows("sensorListBox").Count == 2, 60000));
             }

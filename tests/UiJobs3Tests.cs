@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Ralvavik.Calibration;
 using Ralvavik.Calibration.UI;
-using Ralvavik.Common;
 using Ralvavik.Protocol.Modbus;
 using Ralvavik.Resources;
 using Ralvavik.Sensors;
@@ -59,6 +58,8 @@ namespace Ralvavik.Tests
             Assert.True(this.app.WaitFor(() => this.Visible("logResultsListBox")));
             Assert.NotEmpty(this.app.Rows("logResultsListBox"));
             Assert.Equal("Factory", this.app.Find("siteNameValue").Text);
+            // Low and High share their steps: the last one stands, as on the parameter screen.
+            Assert.Equal(SensorLibrary.LoadSensorConfiguration("CTZ/Salinity/Temp RALVAVIK").ParameterConfigurationList[Parameter.One].RangeConfigurationList[Range.HIGH].Comment, this.app.Find("rangeValue").Text);
             this.app.Set("siteNameValue", "Lake");
             this.app.Click("changeSiteNameButton");
             Assert.True(this.app.WaitFor(() => this.Visible("calibrationLogListBox")));
@@ -139,12 +140,7 @@ namespace Ralvavik.Tests
         /// <summary>Built-in module, the stand-in's port, Connect, Scan: the main screen with its rows.</summary>
         private void OpenMain()
         {
-            this.app.Click(Translate.UI_ApplicationName);
-            Assert.True(this.app.WaitFor(() => this.Visible("connectButton")));
-            this.app.Set("portCombobox", Port.USB.GetDescription());
-            this.app.Set("portNameCombobox", this.app.PortName);
-            this.app.Click("connectButton");
-            Assert.True(this.app.WaitFor(() => this.Visible("scanButton")));
+            this.app.Connect(Translate.UI_ApplicationName);
             this.app.Click("scanButton");
             Assert.True(this.app.WaitFor(() => this.app.Rows("sensorListBox").Count == 2, 60000));
         }

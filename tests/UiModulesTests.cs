@@ -18,9 +18,6 @@ namespace Ralvavik.Tests
 
         private readonly string folder = Path.Combine(Path.GetTempPath(), "ralvavik-uimodules-" + Guid.NewGuid());
 
-        /// <summary>A language code no other test uses: its folder is created by the module and removed here.</summary>
-        private readonly string language = Path.Combine(AppHarness.Bin, "Languages", "fr-CA");
-
         private AppHarness app;
 
         public UiModulesTests()
@@ -32,13 +29,6 @@ namespace Ralvavik.Tests
         {
             if (this.app != null)
                 this.app.Dispose();
-            if (Directory.Exists(this.language))
-            {
-                // Moved out first (same volume), so a program starting meanwhile never lists a folder without its file.
-                string removed = Path.Combine(AppHarness.Bin, "fr-CA-" + Guid.NewGuid());
-                Directory.Move(this.language, removed);
-                Directory.Delete(removed, true);
-            }
             Directory.Delete(this.folder, true);
         }
 
@@ -46,10 +36,7 @@ namespace Ralvavik.Tests
         public void Job20BootloadSendsTheFirmwareToEverySensorAtOnce()
         {
             this.app = new AppHarness("uimodules", "1; CTZ00001" + Ctz, "3; CTZ00003" + Ctz);
-            this.app.Click(Translate.Bootload_BootloadModuleName);
-            this.app.Set("portCombobox", Translate.Calibration_USBPortName);
-            this.app.Set("portNameCombobox", this.app.PortName);
-            this.app.Click("connectButton");
+            this.app.Connect(Translate.Bootload_BootloadModuleName);
             // Description CTZ/Salinity/Temp RALVAVIK, firmware 6.01; boot lines up to 1A00.
             this.app.FilePath = this.Write("firmware.a43",
                 ":10100000000102030405060708090A0B0C0D0E0F68\n:1010100043545A2F53616C696E6974792F54656D0E\n" +
@@ -79,14 +66,19 @@ namespace Ralvavik.Tests
             this.app.Set("excelOutputFileName", "Translate.csv");
             this.app.Click("createExcelFileButton");
             // The view's four browse buttons share one dialog, which the harness answers only once: the other paths are typed.
-            this.app.Set("excelFileTextBox", Path.Combine(this.folder, "Translate.csv"));
-            this.app.Set("resourceOutputFileName", "Resources.xml");
+            this.app.Set("resourceOutputFileName", "Italian.xml");
             this.app.Set("languageNameTextBox", "Français");
             this.app.Set("languageCodeTextBox", "fr-CA");
+            // A CSV line with one field fails; the good CSV gives its entries, next to it under the name typed.
+            this.app.Set("excelFileTextBox", this.Write("Broken.csv", "\"Main_A\"\n"));
+            this.app.Click("createResourceFileButton");
+            this.app.Set("excelFileTextBox", Path.Combine(this.folder, "Translate.csv"));
             this.app.Click("createResourceFileButton");
 
-            Assert.Equal(Entries(source), Entries(Path.Combine(this.language, "Resources.xml")));
-            Assert.Equal("Français", Ralvavik.Resources.Language.GetAvailableLangages()["fr-CA"]);
+            Assert.Equal(Entries(source), Entries(Path.Combine(this.folder, "Italian.xml")));
+            Assert.Equal("fr-CA", XDocument.Load(Path.Combine(this.folder, "Italian.xml")).Root.Attribute("Id").Value);
+            // The language folder is left to the user: the program still lists its languages at the next start.
+            Assert.DoesNotContain("fr-CA", Ralvavik.Resources.Language.GetAvailableLangages().Keys);
 
             this.app.Set("completePathTextBox", this.Write("Partial.xml", Language("fr-CA", "Français", "Main_B", "Dites \"oui\"")));
             this.app.Set("referencePathTextBox", source);
@@ -94,7 +86,7 @@ namespace Ralvavik.Tests
             this.app.Click("generateCompletionExcelFile");
 
             Assert.Equal(new[] { "\"Main_A\",\"Time remaining {0}:{1}\"", "\"Main_C\",\" é \"" }, File.ReadAllLines(Path.Combine(this.folder, "Missing.csv")));
-            Assert.Equal(new[] { Translate.Main_GenerateCsvFileActionSuccessful, Translate.Main_GenerateResourceFileActionSuccessful, Translate.Main_GenerateCsvFileActionSuccessful }, this.app.Messages);
+            Assert.Equal(new[] { Translate.Main_GenerateCsvFileActionSuccessful, "Index was outside the bounds of the array.", Translate.Main_GenerateResourceFileActionSuccessful, Translate.Main_GenerateCsvFileActionSuccessful }, this.app.Messages);
             this.app.Click("backButton");
             Assert.NotNull(this.app.Find("flowLayoutPanel"));
             Assert.Empty(this.app.Errors);

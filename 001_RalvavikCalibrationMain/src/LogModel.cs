@@ -45,8 +45,9 @@ namespace Ralvavik.Calibration.Main
         public string ParameterName { get; private set; }
 
         /// <summary>
-        /// The entry's range is the first one whose steps are all calibrated at that log index; its
-        /// step results fill CalibrationResultList.
+        /// The entry's range is the first one whose steps are all calibrated at that log index; of
+        /// ranges with the same non-postponable steps, the last one stands, as on the parameter
+        /// screen. Its step results fill CalibrationResultList.
         /// </summary>
         public bool Edit(Sensor sensor, Parameter parameter, CalibrationInformation calibrationInformation, int index)
         {
@@ -74,10 +75,12 @@ namespace Ralvavik.Calibration.Main
                 this.ParameterName = parameterConfiguration.NameList[name];
 
                 progressManager.UpdateMessage(Translate.Main_LoadingCalibrationResultsMessage);
-                foreach (KeyValuePair<Range, RangeConfiguration> rangeConfiguration in parameterConfiguration.RangeConfigurationList)
+                Func<RangeConfiguration, IEnumerable<StepConfiguration>> steps = x => x.StepConfigurationList.Where(y => !y.IsPosponable);
+                List<KeyValuePair<Range, RangeConfiguration>> ranges = parameterConfiguration.RangeConfigurationList.ToList();
+                foreach (KeyValuePair<Range, RangeConfiguration> rangeConfiguration in ranges.Where((x, i) => !ranges.Skip(i + 1).Any(y => steps(y.Value).SequenceEqual(steps(x.Value)))))
                 {
                     List<CalibrationResult> results = new List<CalibrationResult>();
-                    foreach (StepConfiguration step in rangeConfiguration.Value.StepConfigurationList.Where(x => !x.IsPosponable))
+                    foreach (StepConfiguration step in steps(rangeConfiguration.Value))
                     {
                         CalibrationResult result;
                         success = this.sensorManager.GetCalibrationResult(sensor, index, step.ReferenceConfiguration.Reference, step.CoefficientConfiguration.Coefficient, out result);

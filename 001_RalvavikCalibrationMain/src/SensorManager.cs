@@ -78,7 +78,7 @@ namespace Ralvavik.Calibration.Main
         /// </summary>
         public bool Scan()
         {
-            bool detected = this.Scan(Enumerable.Range(MinimumAddress, MaximumAddress).Select(x => (byte)x).ToList());
+            bool detected = this.ScanAddresses(Enumerable.Range(MinimumAddress, MaximumAddress).Select(x => (byte)x).ToList(), new List<byte>());
             if (!detected)
             {
                 this.OnError(new ErrorEventArgs(Translate.Main_DetectionFailed, Severity.Warning, (int)eventID.NoSensorDetected));
@@ -87,13 +87,13 @@ namespace Ralvavik.Calibration.Main
         }
 
         /// <summary>
-        /// Scans the bus again, skipping the addresses known to be taken and those of the sensors
-        /// already identified.
+        /// Scans the bus again, skipping the addresses known to be taken. The addresses of the
+        /// sensors already identified are probed too (a sensor plugged in there is a conflict), but
+        /// those sensors are not reported again.
         /// </summary>
         public bool Scan(IList<byte> knownAddresses, IList<byte> identifiedAddresses)
         {
-            this.Scan(Enumerable.Range(MinimumAddress, MaximumAddress).Select(x => (byte)x).Except(knownAddresses).Except(identifiedAddresses).ToList());
-            return true;
+            return this.ScanAddresses(Enumerable.Range(MinimumAddress, MaximumAddress).Select(x => (byte)x).Except(knownAddresses).ToList(), identifiedAddresses);
         }
 
         public bool CheckSensorIdentification(string serialNumber, byte address)
@@ -628,7 +628,7 @@ namespace Ralvavik.Calibration.Main
         /// Probes each address under a cancelable progress form, then raises SensorDetectedEvent
         /// for each sensor found and ConflictDetectedEvent for each address where replies collide.
         /// </summary>
-        private bool Scan(IList<byte> addresses)
+        private bool ScanAddresses(IList<byte> addresses, IList<byte> identifiedAddresses)
         {
             List<Sensor> sensors = new List<Sensor>();
             List<byte> conflicts = new List<byte>();
@@ -656,7 +656,7 @@ namespace Ralvavik.Calibration.Main
                         {
                             conflicts.Add(address);
                         }
-                        else if (detected)
+                        else if (detected && !identifiedAddresses.Contains(address))
                         {
                             Sensor sensor = this.CreateSensor(address);
                             if (sensor != null)

@@ -138,6 +138,8 @@ namespace Ralvavik.Calibration.UI
 
         private void validAddressButton_Click(object sender, EventArgs e)
         {
+            TakeTypedValue(addressValue);
+
             if (ChangeAddressRequested != null)
             {
                 // The cast cannot overflow because addressValue is limited to 1–247. The serial

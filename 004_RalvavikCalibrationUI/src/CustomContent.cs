@@ -1,5 +1,7 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Ralvavik.Calibration.UI
@@ -15,6 +17,19 @@ namespace Ralvavik.Calibration.UI
 		public CustomContent()
 		{
 			this.InitializeComponent();
+		}
+
+		/// <summary>
+		/// Takes the number shown in the box into its Value, within its limits: Mono's NumericUpDown
+		/// can keep its old Value after a single typed character.
+		/// </summary>
+		protected static void TakeTypedValue(NumericUpDown numericUpDown)
+		{
+			decimal typed;
+			if (decimal.TryParse(numericUpDown.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
+			{
+				numericUpDown.Value = Math.Max(numericUpDown.Minimum, Math.Min(numericUpDown.Maximum, typed));
+			}
 		}
 
 		protected override void Dispose(bool disposing)

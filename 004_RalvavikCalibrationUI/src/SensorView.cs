@@ -379,19 +379,6 @@ namespace Ralvavik.Calibration.UI
             sdi12AddressToolTip.SetToolTip(changeSdi12AddressButton, Resources.Translate.UI_ValidateChangeAddress);
         }
 
-        /// <summary>
-        /// Takes the number shown in the box into its Value, within its limits: Mono's NumericUpDown
-        /// can keep its old Value after a single typed character.
-        /// </summary>
-        private static void TakeTypedValue(NumericUpDown numericUpDown)
-        {
-            decimal typed;
-            if (decimal.TryParse(numericUpDown.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
-            {
-                numericUpDown.Value = Math.Max(numericUpDown.Minimum, Math.Min(numericUpDown.Maximum, typed));
-            }
-        }
-
         private void backButton_Click(object sender, EventArgs e)
         {
             if (CloseRequested != null)

@@ -42,7 +42,6 @@ namespace Ralvavik.Calibration
     public enum Compensation
     {
         None = 0,
-        NONE = None,
         Temperature = 16,
         Salinity = 32,
         Pressure = 64,

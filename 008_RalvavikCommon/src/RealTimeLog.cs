@@ -23,7 +23,6 @@ namespace Ralvavik.Common
         /// <param name="columns">The columns, each described by its header lines (serial number, name, unit).</param>
         public static void Initialise(string fileName, List<string[]> columns)
         {
-            Finalise();
             writer = new StreamWriter(fileName, false);
             int lines = columns.Count == 0 ? 0 : columns.Max(x => x.Length);
             for (int i = 0; i < lines; i++)

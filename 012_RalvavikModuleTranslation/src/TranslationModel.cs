@@ -21,7 +21,6 @@ namespace Ralvavik.Module.Translation
         /// Languages/&lt;code&gt;/Resources.xml, whose root Language element carries the code and
         /// the name, and one element per text, with the text's Id.
         /// </summary>
-        private const string LanguageDirectory = "Languages";
         private const string LanguageElement = "Language";
         private const string StringElement = "String";
         private const string Id = "Id";
@@ -44,22 +43,18 @@ namespace Ralvavik.Module.Translation
         }
 
         /// <summary>
-        /// The resource file goes to the language folder of its code, so the language is offered
-        /// at the next start.
+        /// The resource file is written next to the CSV file; the user puts it under
+        /// Languages/&lt;code&gt;/Resources.xml for the language to be offered at the next start.
         /// </summary>
         public bool GenerateResourceFile(string csvFilePath, string outputFileName, string languageName, string languageCode)
         {
             return this.Execute(() =>
-            {
-                string directory = Path.Combine(LanguageDirectory, languageCode);
-                Directory.CreateDirectory(directory);
                 new XDocument(
                     new XElement(LanguageElement,
                         new XAttribute(Id, languageCode),
                         new XAttribute(Name, languageName),
                         ReadCsvFile(csvFilePath).Select(x => new XElement(StringElement, new XAttribute(Id, x.Key), x.Value))))
-                    .Save(Path.Combine(directory, outputFileName));
-            });
+                    .Save(Path.Combine(Path.GetDirectoryName(csvFilePath), outputFileName)));
         }
 
         /// <summary>
