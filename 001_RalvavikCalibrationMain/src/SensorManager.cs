@@ -78,7 +78,7 @@ namespace Ralvavik.Calibration.Main
         /// </summary>
         public bool Scan()
         {
-            bool detected = this.ScanAddresses(Enumerable.Range(MinimumAddress, MaximumAddress).Select(x => (byte)x).ToList(), new List<byte>());
+            bool detected = this.Scan(new List<byte>(), new List<byte>());
             if (!detected)
             {
                 this.OnError(new ErrorEventArgs(Translate.Main_DetectionFailed, Severity.Warning, (int)eventID.NoSensorDetected));
