@@ -166,12 +166,9 @@ namespace Ralvavik.Sensors
                                 }
                                 catch { }
                                 // The cached instance is shared by every sensor using the same id
-                                // and calibratable flag, so the per-sensor flags set below
-                                // overwrite one another.
-                                ParameterConfiguration pc = LoadParameterConfiguration(paramID, isCalibratable);
-                                pc.IsEditable = isEditable;
-                                pc.Extended = isExtended;
-                                pc.ComplementParam = complementParam;
+                                // and flags, so sensors that differ in a flag get instances of
+                                // their own.
+                                ParameterConfiguration pc = LoadParameterConfiguration(paramID, isCalibratable, isEditable, isExtended, complementParam);
                                 ParameterConfigurations.Add(param, pc);
                             }
                             if (reader.Name == Ralvavik.Sensors.Properties.Settings.Default.UserSetting)
@@ -266,12 +263,15 @@ namespace Ralvavik.Sensors
         /// </summary>
         /// <param name="id">Parameter configuration id</param>
         /// <param name="isCalibratable">true if the parameter is calibratable; otherwise, false.</param>
+        /// <param name="isEditable">true if the sensor lets the parameter's coefficients be edited; otherwise, false.</param>
+        /// <param name="isExtended">true if the sensor reads the parameter as an extended one; otherwise, false.</param>
+        /// <param name="complementParam">The sensor's complementary parameter, or -1 for none.</param>
         /// <returns>Returns the parameter configuration</returns>
-        private static ParameterConfiguration LoadParameterConfiguration(int id, bool isCalibratable)
+        private static ParameterConfiguration LoadParameterConfiguration(int id, bool isCalibratable, bool isEditable, bool isExtended, int complementParam)
         {
-            // Parameters are cached by id and calibratable flag together, so the same id can have
-            // two cached instances.
-            if (parameterLibrary.Where(x => x.Id == id && x.IsCalibratable == isCalibratable).Count() == 0)
+            // Parameters are cached by id and the sensor's flags together, so the same id can have
+            // several cached instances.
+            if (parameterLibrary.Where(x => x.Id == id && x.IsCalibratable == isCalibratable && x.IsEditable == isEditable && x.Extended == isExtended && x.ComplementParam == complementParam).Count() == 0)
             {
                 CalibrationType calibrationType = CalibrationType.Log;
                 IDictionary<Version, string> name = new Dictionary<Version, string>();
@@ -388,12 +388,15 @@ namespace Ralvavik.Sensors
                 {
                     parameterConfiguration.extendedConfiguration = extendedConfiguration;
                 }
+                parameterConfiguration.IsEditable = isEditable;
+                parameterConfiguration.Extended = isExtended;
+                parameterConfiguration.ComplementParam = complementParam;
                 parameterLibrary.Add(parameterConfiguration);
                 return parameterConfiguration;
             }
             else
             {
-                return parameterLibrary.Where(x => x.Id == id && x.IsCalibratable == isCalibratable).FirstOrDefault<ParameterConfiguration>();
+                return parameterLibrary.Where(x => x.Id == id && x.IsCalibratable == isCalibratable && x.IsEditable == isEditable && x.Extended == isExtended && x.ComplementParam == complementParam).FirstOrDefault<ParameterConfiguration>();
             }
         }
 
