@@ -25,7 +25,7 @@ namespace Ralvavik.Calibration
 
         ~Calibration()
         {
-            Dispose();
+            Dispose(false);
         }
 
         private void SubscribeEvents()

@@ -279,6 +279,12 @@ namespace Ralvavik.Calibration
             {
                 try
                 {
+                    // An adapter left by an earlier failed Open is released before it is replaced.
+                    if (this.portAdapter != null)
+                    {
+                        this.UnsuscribeEvents();
+                        this.portAdapter.Dispose();
+                    }
                     // The line settings are always 9600 baud, 8 data bits, no parity and two stop
                     // bits. Only ChangePortBaudrate alters the speed afterwards.
                     this.portAdapter = FactoryProvider.PortAdapterFactory.CreatePortAdapter(port, portName, BaudRateDefault, DataBitsDefault, StopBitsDefault, ParityDefault, removeEcho);
@@ -320,8 +326,15 @@ namespace Ralvavik.Calibration
                 try
                 {
                     // If Close or Dispose throws, the error is published and false is returned.
-                    closed = this.portAdapter.Close();
-                    this.portAdapter.Dispose();
+                    // Dispose runs even when Close throws.
+                    try
+                    {
+                        closed = this.portAdapter.Close();
+                    }
+                    finally
+                    {
+                        this.portAdapter.Dispose();
+                    }
                 }
                 catch (Exception ex)
                 {
