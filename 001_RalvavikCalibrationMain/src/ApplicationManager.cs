@@ -102,6 +102,7 @@ namespace Ralvavik.Calibration.Main
             this.mainTriad.Model.ErrorOccurred -= new EventHandler<Common.ErrorEventArgs>(model_ErrorOccurred);
             this.connectionTriad.Model.ConnectionRequested -= new EventHandler(connectionModel_ConnectionRequested);
             this.connectionTriad.Model.NextRequested -= new EventHandler(connectionModel_NextRequested);
+            this.connectionTriad.Model.CloseRequested -= new EventHandler(connectionModel_CloseRequested);
             this.conflictTriad.Model.CloseRequested -= new EventHandler(conflictModel_CloseRequested);
             this.realTimeTriad.Model.CloseRequested -= new EventHandler(realTimeTriad_CloseRequested);
             this.realTimeTriad.Model.ErrorOccurred -= new EventHandler<Common.ErrorEventArgs>(model_ErrorOccurred);

@@ -19,8 +19,8 @@ namespace Ralvavik.Calibration.Main
 
             writer.SetValue(key, value);
 
-            // The parent key opened by CreateSubKey is not closed here.
             writer.Close();
+            reg.Close();
         }
 
         public static string Read(string key)

@@ -248,15 +248,15 @@ namespace Ralvavik.Calibration.Main
                     if (success)
                     {
                         // Reads history entries 1 to 10. A failed read skips only that entry, and
-                        // success ends as the result of the read for index 10.
+                        // success stays the result of the current calibration load.
                         for (int index = 1; index <= 10; index++)
                         {
                             progressManager.UpdateMessage(Ralvavik.Resources.Translate.Main_LoadingCalibrationLogIndexMessage + index.ToString());
                             string commentary;
                             string date;
                             string id;
-                            success = sensorManager.GetCalibrationInformation(EditedSensor, EditedParameter, index, out commentary, out date, out id);
-                            if (success)
+                            bool read = sensorManager.GetCalibrationInformation(EditedSensor, EditedParameter, index, out commentary, out date, out id);
+                            if (read)
                             {
                                 // This variable is declared inside the loop body, so each posted
                                 // callback captures its own entry, not the last one.
@@ -380,10 +380,10 @@ namespace Ralvavik.Calibration.Main
                         CoefficientStatus status;
                         success = sensorManager.GetCurrentCalibrationResult(
                             EditedSensor, stepConfiguration.CoefficientConfiguration.Coefficient, out value, out status);
-                        // When the current coefficient's status is Default and the parameter is
-                        // editable, the factory value replaces the current value. The status list
-                        // still records the current status.
-                        if (status.Is(CoefficientStatus.Default) && parameterConfig.IsEditable)
+                        // When the current coefficient was read, its status is Default and the
+                        // parameter is editable, the factory value replaces the current value. The
+                        // status list still records the current status.
+                        if (success && status.Is(CoefficientStatus.Default) && parameterConfig.IsEditable)
                         {
                             success = sensorManager.GetFactoryCalibrationResult(
                                 EditedSensor, stepConfiguration.CoefficientConfiguration.Coefficient, out value);
@@ -497,9 +497,11 @@ namespace Ralvavik.Calibration.Main
                 EditedSensor, firstStep.CoefficientConfiguration.Coefficient, 
                 firstStep.ReferenceConfiguration.Reference, referenceValue);
 
-            // "Calsens Param" is passed as the calibration's commentary text.
-            success = sensorManager.ValidateCalibration(
-                EditedSensor, this.EditedParameter, "Calsens Param");
+            // "Calsens Param" is passed as the calibration's commentary text. Only a validated
+            // step is committed.
+            if (success)
+                success = sensorManager.ValidateCalibration(
+                    EditedSensor, this.EditedParameter, "Calsens Param");
 
             return success;
 
@@ -522,8 +524,9 @@ namespace Ralvavik.Calibration.Main
                 EditedSensor, firstStep.CoefficientConfiguration.Coefficient, 
                 firstStep.ReferenceConfiguration.Reference, referenceValue);
 
-            success = sensorManager.ValidateCalibration(
-                EditedSensor, this.EditedParameter, "Calsens Param");
+            if (success)
+                success = sensorManager.ValidateCalibration(
+                    EditedSensor, this.EditedParameter, "Calsens Param");
 
             return success;
         }

@@ -215,7 +215,7 @@ namespace Ralvavik.Calibration.Main
                                     Parameter parameterEnumObj =
                                         SensorLibrary.LoadSensorConfiguration(sensors.First().StringId)
                                             .ParameterConfigurationList.Where(
-                                                x => x.Value.CalibrationType == CalibrationType.Site).First().Key;
+                                                x => x.Value == parameter).First().Key;
 
                                     //Get log details
                                     success = this.sensorManager.GetCalibrationInformation(sensors.First(),
@@ -328,7 +328,7 @@ namespace Ralvavik.Calibration.Main
             // one operator do not grow the list.
             if (!names.Split(Settings.Default.RegistryCharSeparator.ToCharArray()).Contains(operatorName))
             {
-                names = names + Settings.Default.RegistryCharSeparator + operatorName;
+                names = names == string.Empty ? operatorName : names + Settings.Default.RegistryCharSeparator + operatorName;
                 ApplicationRegistry.Write(Settings.Default.RegistryNames, names);
             }
 

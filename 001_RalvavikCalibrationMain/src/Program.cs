@@ -54,7 +54,7 @@ namespace Ralvavik.Calibration.Main
             catch (Exception e)
             {
                 MessageBox.Show(e.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.Write(e.Message, Severity.Information, 0);
+                Log.Write(e.Message, Severity.Error, 0);
             }
             finally
             {

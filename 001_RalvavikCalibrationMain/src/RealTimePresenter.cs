@@ -229,10 +229,9 @@ namespace Ralvavik.Calibration.Main
 
                 // get extended parameters.
                 IDictionary<Parameter, ParameterConfiguration> parameterConfiguration = SensorLibrary.LoadSensorConfiguration(sensor.StringId).ParameterConfigurationList;
-                // When the sensor has any extended parameter, the result of this call replaces the
-                // result of GetMeasures, so only the extended read decides whether the values are
-                // displayed.
-                if (parameterConfiguration.Where(x => x.Value.Extended == true).Count() != 0)  success = this.model.GetExtendedParameters(sensor);
+                // When the sensor has any extended parameter, the values are displayed only when
+                // both GetMeasures and the extended read succeed.
+                if (parameterConfiguration.Where(x => x.Value.Extended == true).Count() != 0)  success &= this.model.GetExtendedParameters(sensor);
 
                 if (success)
                 {

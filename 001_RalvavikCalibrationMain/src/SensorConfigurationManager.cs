@@ -75,6 +75,7 @@ namespace Ralvavik.Calibration.Main
             // Log
             logTriad.Model.CloseRequested -= logModel_CloseRequested;
             logTriad.Model.CloseAndRefreshRequested -= logModel_CloseAndRefreshRequested;
+            logTriad.Model.CloseAndLoadRequested -= logModel_CloseAndLoadRequested;
             logTriad.Model.ErrorOccurred -= model_ErrorOccurred;
 
             // User Settings
@@ -177,9 +178,10 @@ namespace Ralvavik.Calibration.Main
             }
             catch (Exception ex)
             {
-                // The exception is only written to the console. It is not raised through
-                // ErrorOccurred, and the current view stays on screen.
+                // The exception is written to the console and raised through ErrorOccurred, and
+                // the current view stays on screen.
                 Console.WriteLine(string.Format("sensorModel_DetailParameterRequested : {0}", ex.Message));
+                model_ErrorOccurred(this, new ErrorEventArgs(ex.Message, Severity.Error, (int)eventID.Error_Action_Failed));
             }
         }
 
@@ -196,6 +198,7 @@ namespace Ralvavik.Calibration.Main
             catch (Exception ex)
             {
                 Console.WriteLine(string.Format("sensorModel_UserSettingsRequested : {0}", ex.Message));
+                model_ErrorOccurred(this, new ErrorEventArgs(ex.Message, Severity.Error, (int)eventID.Error_Action_Failed));
             }
         }
 
@@ -237,6 +240,7 @@ namespace Ralvavik.Calibration.Main
             catch (Exception ex)
             {
                 Console.WriteLine(string.Format("parameterModel_DetailCalibrationRequested : {0}", ex.Message));
+                model_ErrorOccurred(this, new ErrorEventArgs(ex.Message, Severity.Error, (int)eventID.Error_Action_Failed));
             }
         }
 

@@ -106,10 +106,9 @@ namespace Ralvavik.Calibration.Main
             // all three read one sensor configuration.
             IDictionary<UserSetting, List<KeyValuePair<Version, KeyValuePair<String, String>>>> userSettings = SensorLibrary.LoadSensorConfiguration(model.EditedSensor.StringId).UserSettingList;
             IDictionary<SpecialFunction, KeyValuePair<Version, String>> specialFunctions = SensorLibrary.LoadSensorConfiguration(model.EditedSensor.StringId).SpecialFunctionList;
-            // Compares only the first version listed for each user setting. On an empty list
-            // FirstOrDefault gives a null key, and the comparison is then false, so that setting
-            // does not count.
-            if (userSettings.Where(x => x.Value.FirstOrDefault().Key <= firmware).Count() !=0
+            // Compares only the first version listed for each user setting. A setting with an
+            // empty list does not count.
+            if (userSettings.Where(x => x.Value.Count != 0 && x.Value.FirstOrDefault().Key <= firmware).Count() !=0
                 || specialFunctions.Where(x => x.Value.Key <= firmware).Count() != 0)
             view.AddUserSettings();
 
@@ -181,9 +180,9 @@ namespace Ralvavik.Calibration.Main
                         Int32 index = param.Value.extendedConfiguration.statusAdress - measureBaseAdress;
                         Single measure = model.EditedSensor.ExtendedParametersValues[index];
                         MeasureStatus status = model.EditedSensor.ExtendedParametersStatus[index];
-                        // The message is always built from OK, whatever status the sensor returned
-                        // for this extended value.
-                        String message = model.GetMeasureStatusInformation(param.Key, MeasureStatus.OK);
+                        // The message describes the status the sensor returned for this extended
+                        // value.
+                        String message = model.GetMeasureStatusInformation(param.Key, status);
                         view.RefreshMeasure(param.Key, measure, status, message);
 
                     }

@@ -284,7 +284,10 @@ namespace Ralvavik.Calibration.Main
                     .ParameterConfigurationList.Where(x => x.Value.Id == this.ParameterConfiguration.Id).First();
 
                 if (dryWeightStatus == DryWeightStatus.PostponedStepValid)
+                {
                     isSucceeded = sensorManager.LoadCalibrationIndex(sensor, parameterIndex.Key, this.siteIndex);
+                    if (!isSucceeded) break;
+                }
 
                 isSucceeded = this.sensorManager.SetDryWeightStatus(sensor, parameterIndex.Key, dryWeightStatus);
 

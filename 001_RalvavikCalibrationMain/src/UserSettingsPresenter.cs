@@ -69,7 +69,7 @@ namespace Ralvavik.Calibration.Main
                     // Only the first entry of each setting's list decides whether the setting
                     // itself is offered; an empty list gives a null key, so the setting is
                     // skipped.
-                    if (setting.Value.FirstOrDefault().Key <= mVersion)
+                    if (setting.Value.Count != 0 && setting.Value.FirstOrDefault().Key <= mVersion)
                     {
                         view.AddUserSetting(setting.Key, setting.Value.FirstOrDefault().Value);
                         if (setting.Key == UserSetting.GeneralConf)
