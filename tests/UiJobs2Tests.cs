@@ -58,6 +58,15 @@ namespace Ralvavik.Tests
         [Fact]
         public void Job8ChangeTheSdi12Address()
         {
+            // After the screen of a sensor without an SDI-12 row, the ODO's shows it again.
+            this.Detail(Odo);
+            this.app.Invoke(() =>
+            {
+                Control view = this.app.Find("sdi12AddressPanel");
+                while (!(view is SensorView))
+                    view = view.Parent;
+                ((SensorView)view).Edit("LTS00001", "LowTuS/Temperature RALVAVIK", "1.00", 0, "1.00", new string[5]);
+            });
             this.Detail(Odo);
             this.app.Invoke(() => this.app.Find("sdi12AddressValue").Text = "7");
             this.Do("changeSdi12AddressButton");

@@ -1,6 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Ralvavik.Calibration;
 using Ralvavik.Calibration.UI;
@@ -97,6 +100,28 @@ namespace Ralvavik.Tests
             Assert.Contains("CTZ00001", lines[0]);
             Assert.Contains("ODO00001", lines[0]);
             Assert.Contains(";12.3;", lines[3]);
+            // A fractional default applies unchanged where the decimal separator is a comma too.
+            Assert.Equal(1013.25f, this.app.Invoke(() =>
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    using (RealTimeView view = new RealTimeView())
+                    {
+                        float value = 0f;
+                        view.SetCompensationRequested += (x, y) => value = y.Value;
+                        view.AddCompensation(3, "Pressure", 1013.25f, "hPa");
+                        Control button = view.Controls.Find("flowLayoutPanel", true)[0].Controls[0].Controls[0].Controls.OfType<CustomSmallButton>().First();
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+                        return value;
+                    }
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }));
             Assert.Empty(this.app.Errors);
         }
 
@@ -124,6 +149,15 @@ namespace Ralvavik.Tests
                 string site = this.app.Invoke(() => this.app.Find<ComboBox>("siteSelectionValue").Items[1].ToString());
                 Assert.Equal(validate, site.Contains("River"));
             }
+            // A parameter offering a single range: that range is the one chosen.
+            Assert.Equal(Range.LOW, this.app.Invoke(() =>
+            {
+                using (ParameterSelectionView view = new ParameterSelectionView())
+                {
+                    view.AddRange(Range.LOW, "Low");
+                    return view.SelectedRange;
+                }
+            }));
             Assert.Empty(this.app.Errors);
         }
 

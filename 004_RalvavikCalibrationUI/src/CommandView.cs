@@ -87,11 +87,12 @@ namespace Ralvavik.Calibration.UI {
 
         /// <summary>
         /// This hides Form.Show with new, so only calls through a CommandView reference resume
-        /// logging; a call through a Form reference shows the window while still stopped.
+        /// logging; a call through a Form reference shows the window while still stopped. Logging
+        /// resumes once the window, and so its handle, exists.
         /// </summary>
         public new void Show() {
-            IsStopped = false;
             base.Show();
+            IsStopped = false;
         }
 
         /// <summary>

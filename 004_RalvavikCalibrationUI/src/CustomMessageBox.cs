@@ -92,13 +92,15 @@ namespace Ralvavik.Calibration.UI
 
 		public static DialogResult Show(string message, string caption, MessageBoxIcon messageBoxIcon, MessageBoxButtons messageBoxButtons)
 		{
-			CustomMessageBox _customMessageBox = new CustomMessageBox();
-			_customMessageBox.SetTitle(caption);
-			_customMessageBox.SetMessage(message);
-			_customMessageBox.SetIcon(messageBoxIcon);
-			_customMessageBox.SetButton(messageBoxButtons);
-			// The result comes from the DialogResult of the clicked button: OK, Yes or No.
-			return _customMessageBox.ShowDialog();
+			using (CustomMessageBox _customMessageBox = new CustomMessageBox())
+			{
+				_customMessageBox.SetTitle(caption);
+				_customMessageBox.SetMessage(message);
+				_customMessageBox.SetIcon(messageBoxIcon);
+				_customMessageBox.SetButton(messageBoxButtons);
+				// The result comes from the DialogResult of the clicked button: OK, Yes or No.
+				return _customMessageBox.ShowDialog();
+			}
 		}
 
 		protected override void Dispose(bool disposing)

@@ -206,6 +206,10 @@ namespace Ralvavik.Calibration.UI
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                offsetToolTip.Dispose();
+            }
             base.Dispose(disposing);
         }
 

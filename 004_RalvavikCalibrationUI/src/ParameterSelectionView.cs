@@ -102,9 +102,8 @@ namespace Ralvavik.Calibration.UI
             get
             {
                 // The cast binds before the addition, so list position 0 maps to (Range)1 and
-                // position 1 to (Range)2. A list with a single range reports Range.None even
-                // though its panel is shown.
-                return this.rangeSelectionValue.Items.Count > 1 ? (Range)this.rangeSelectionValue.SelectedIndex + 1 : Range.None;
+                // position 1 to (Range)2. An empty list reports Range.None.
+                return this.rangeSelectionValue.Items.Count > 0 ? (Range)this.rangeSelectionValue.SelectedIndex + 1 : Range.None;
             }
         }
 

@@ -162,6 +162,8 @@ namespace Ralvavik.Calibration.UI
             // are reset afterwards.
             this.movingAverageValue.BackColor = Color.White;
             this.refreshRateValue.BackColor = Color.White;
+            foreach (Control control in this.flowLayoutPanel.Controls.Cast<Control>().ToList())
+                control.Dispose();
             this.flowLayoutPanel.Controls.Clear();
             this.AdjustCompensationGroupBoxHeight();
             // Re-expands so the panel height and list position match the now empty compensation
@@ -529,7 +531,7 @@ namespace Ralvavik.Calibration.UI
             unitLabel.Size = new Size(50, 20);
             unitLabel.TextAlign = ContentAlignment.MiddleLeft;
 
-            valueTextBox.Text = defaultValue.ToString();
+            valueTextBox.Text = defaultValue.ToString(CultureInfo.InvariantCulture);
             // The handler is attached after the default text is set, so the default does not tint
             // the box.
             valueTextBox.TextChanged += this.value_TextChanged;

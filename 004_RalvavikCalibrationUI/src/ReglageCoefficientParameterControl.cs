@@ -83,8 +83,8 @@ namespace Ralvavik.Calibration.UI
             slopeLabel.Text = Translate.UI_ParameterPente;
             offsetLabel.Text = Translate.UI_ParameterOffset;
 
-            OffsetToolTip = new ToolTip();
-            PenteToolTip = new ToolTip();
+            OffsetToolTip = new ToolTip(components);
+            PenteToolTip = new ToolTip(components);
 
             OffsetToolTip.SetToolTip(changeOffsetButton, Translate.UI_ValidateChangeOffset);
             PenteToolTip.SetToolTip(changeSlopeButton, Translate.UI_ValidateChangePente);

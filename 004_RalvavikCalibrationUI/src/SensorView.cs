@@ -48,7 +48,7 @@ namespace Ralvavik.Calibration.UI
             addressToolTip.SetToolTip(changeAddressButton, Resources.Translate.UI_ValidateChangeAddress);
             sdi12AddressToolTip.SetToolTip(changeSdi12AddressButton, Resources.Translate.UI_ValidateChangeAddress);
 
-            openFileDialog.InitialDirectory = Application.ExecutablePath;
+            openFileDialog.InitialDirectory = Application.StartupPath;
             openFileDialog.Filter = Filter;
             openFileDialog.FilterIndex = 2;
             openFileDialog.FileName = FileName;
@@ -125,6 +125,10 @@ namespace Ralvavik.Calibration.UI
             if (description.Contains("LowTuS/Temperature RALVAVIK"))
             {
                 sdi12AddressPanel.Hide();
+            }
+            else
+            {
+                sdi12AddressPanel.Show();
             }
 
             // Hidden for every sensor until AddUserSettings shows it again.

@@ -87,7 +87,7 @@ namespace Ralvavik.Calibration.UI
             coefficientStatusImage.Width = 16;
 
             // The tooltip text is set on the first mouse entry rather than when the row is built.
-            var offsetToolTip = new ToolTip();
+            var offsetToolTip = this.toolTip;
             coefficientStatusImage.MouseEnter += (x, y) =>
             {
                 offsetToolTip.SetToolTip(coefficientStatusImage, coefficientStatus.GetDescription());
