@@ -1458,8 +1458,6 @@ namespace Ralvavik.Calibration
             // The flag is cleared first. Otherwise an error left from an earlier call would fail
             // this send and would also keep OnError silent for a new failure.
             this.error = false;
-            bool received = false;
-
             if ((this.portAdapter == null) || !this.portAdapter.IsConnected)
             {
                 this.OnError(Ralvavik.Resources.Translate.Calibration_PortDisconnected, Error.OutOfRange, Severity.Error, eventID.Error_WriteCommand);
@@ -1471,7 +1469,7 @@ namespace Ralvavik.Calibration
                 // after the call returns is not seen by this send.
                 this.portAdapter.SendCommand(command);
             }
-            return !this.error && !received;
+            return !this.error;
         }
 
         /// <summary>
