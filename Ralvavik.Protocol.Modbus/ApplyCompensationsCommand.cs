@@ -38,7 +38,7 @@ namespace Ralvavik.Protocol.Modbus
 
             // The whole configuration word is written back, so the bits outside the mask keep the
             // values passed in.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort)MemoryMapping.GetConfiguration(parameter), apply.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.GetConfiguration(parameter), apply.GetReversedBytes());
         }
 
         #endregion

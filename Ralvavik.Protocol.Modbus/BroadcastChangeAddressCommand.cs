@@ -31,7 +31,7 @@ namespace Ralvavik.Protocol.Modbus
 
             // Address 0 is the broadcast address. Only the sensor whose serial number matches
             // should take the new address.
-            CommandBytes = CreateWriteCommandCode(0, (ushort)MemoryMapping.ChangeAddressBroadcastInstruction, message.ToArray());
+            CommandBytes = CreateWriteCommandCode(0, MemoryMapping.ChangeAddressBroadcastInstruction, message.ToArray());
         }
 
         /// <summary>

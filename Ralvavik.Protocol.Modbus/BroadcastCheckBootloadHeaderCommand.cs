@@ -29,7 +29,7 @@ namespace Ralvavik.Protocol.Modbus
 
             // Goes to address 0, so every sensor on the bus gets the header. The joined text must
             // stay under 255 bytes to fit the one-byte byte count.
-            CommandBytes = CreateWriteCommandCode(0, (ushort)MemoryMapping.LoadBootloader, line.GetBytes());
+            CommandBytes = CreateWriteCommandCode(0, MemoryMapping.LoadBootloader, line.GetBytes());
         }
 
         /// <summary>

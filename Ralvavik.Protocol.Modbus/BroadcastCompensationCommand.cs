@@ -23,7 +23,7 @@ namespace Ralvavik.Protocol.Modbus
         {
             // The float is sent as 4 bytes, two registers, in reversed byte order, to every sensor
             // at address 0.
-            CommandBytes = CreateWriteCommandCode(0, (ushort)MemoryMapping.GetCompensation(compensation), value.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(0, MemoryMapping.GetCompensation(compensation), value.GetReversedBytes());
         }
 
         /// <summary>

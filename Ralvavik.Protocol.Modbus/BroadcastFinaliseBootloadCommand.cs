@@ -25,7 +25,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode()
         {
             // Writes the 16-bit value zero to the reset register of every sensor on the bus.
-            CommandBytes = CreateWriteCommandCode(0, (ushort)MemoryMapping.ResetBootloader, ResetBootloaderMessage.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(0, MemoryMapping.ResetBootloader, ResetBootloaderMessage.GetReversedBytes());
         }
 
         /// <summary>

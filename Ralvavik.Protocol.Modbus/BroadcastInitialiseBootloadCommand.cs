@@ -26,7 +26,7 @@ namespace Ralvavik.Protocol.Modbus
         {
             // Sends every sensor on the bus the value that makes the bootloader erase its flash.
             // Send it only before loading new firmware.
-            CommandBytes = CreateWriteCommandCode(0, (ushort)MemoryMapping.InitialiseBootloader, EraseMemoryMessage.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(0, MemoryMapping.InitialiseBootloader, EraseMemoryMessage.GetReversedBytes());
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace Ralvavik.Protocol.Modbus
         {
             // Built once in the constructor because the frame has no parameters. Address 0 reaches
             // every sensor.
-            CommandBytes = CreateWriteCommandCode(0, (ushort) MemoryMapping.TakeMeasureInstruction,
+            CommandBytes = CreateWriteCommandCode(0, MemoryMapping.TakeMeasureInstruction,
                                                   MeasureMessage.GetReversedBytes());
         }
 

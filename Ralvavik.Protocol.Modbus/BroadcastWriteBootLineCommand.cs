@@ -22,7 +22,7 @@ namespace Ralvavik.Protocol.Modbus
         {
             // Unlike the application-line command, each line is wrapped in a full write frame to
             // the bootloader register.
-            CommandBytes = CreateWriteCommandCode(0, (ushort)MemoryMapping.LoadBootloader, line.GetBytes());
+            CommandBytes = CreateWriteCommandCode(0, MemoryMapping.LoadBootloader, line.GetBytes());
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace Ralvavik.Protocol.Modbus
             }
 
             // The joined text must stay under 255 bytes to fit the one-byte byte count.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort)MemoryMapping.LoadBootloader, line.GetBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.LoadBootloader, line.GetBytes());
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace Ralvavik.Protocol.Modbus
         {
             // Writes zero to the reset register for this sensor only. Compare the broadcast
             // version.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort)MemoryMapping.ResetBootloader, ResetBootloaderMessage.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.ResetBootloader, ResetBootloaderMessage.GetReversedBytes());
         }
 
         #endregion

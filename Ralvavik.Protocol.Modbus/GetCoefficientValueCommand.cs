@@ -48,7 +48,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Level level, Coefficient coefficient)
         {
             // Level and coefficient together choose one register address.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetCoefficientValue(level, coefficient), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetCoefficientValue(level, coefficient), BytesToRead);
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Compensation compensation)
         {
             // Reads the register that BroadcastCompensationCommand writes.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetCompensation(compensation), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetCompensation(compensation), BytesToRead);
         }
 
         /// <summary>

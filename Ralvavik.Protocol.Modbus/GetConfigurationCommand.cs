@@ -47,7 +47,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Parameter parameter)
         {
             // Reads the whole word that ReadCompensationStatesCommand masks.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetConfiguration(parameter), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetConfiguration(parameter), BytesToRead);
         }
 
         /// <summary>

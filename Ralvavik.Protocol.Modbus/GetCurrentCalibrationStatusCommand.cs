@@ -47,7 +47,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Coefficient coefficient)
         {
             // Requests 1 register.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetCurrentStatus(coefficient), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetCurrentStatus(coefficient), BytesToRead);
         }
 
         /// <summary>

@@ -47,7 +47,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Coefficient coefficient)
         {
             // BytesToRead of 4 becomes a count of 2 registers in the request.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetCurrentValue(coefficient), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetCurrentValue(coefficient), BytesToRead);
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // 96 bytes are requested as 48 registers.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.ExtendedParametersValues, BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.ExtendedParametersValues, BytesToRead);
         }
 
         /// <summary>

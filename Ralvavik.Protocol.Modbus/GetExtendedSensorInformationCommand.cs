@@ -117,7 +117,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // 92 bytes are requested as 46 registers.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.ExtendedSensorInformation, BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.ExtendedSensorInformation, BytesToRead);
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Coefficient coefficient)
         {
             // BytesToRead of 4 becomes a count of 2 registers in the request.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort)MemoryMapping.GetFactoryValue(coefficient), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetFactoryValue(coefficient), BytesToRead);
         }
 
         /// <summary>

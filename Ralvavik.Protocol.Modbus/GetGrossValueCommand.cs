@@ -54,7 +54,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Level level, Coefficient coefficient)
         {
             // Level and coefficient together choose one register address.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetGrossValue(level, coefficient),
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetGrossValue(level, coefficient),
                                                  BytesToRead);
         }
 

@@ -46,7 +46,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // Requests 1 register.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.MeasureDuration, BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.MeasureDuration, BytesToRead);
         }
 
         /// <summary>

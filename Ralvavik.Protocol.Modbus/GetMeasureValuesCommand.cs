@@ -99,7 +99,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // 30 bytes are requested as 15 registers.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.MeasureValues, BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.MeasureValues, BytesToRead);
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // Requests 1 register.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.MovingAverage, ByteToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.MovingAverage, ByteToRead);
         }
 
         /// <summary>

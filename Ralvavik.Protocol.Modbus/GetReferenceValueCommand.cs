@@ -48,7 +48,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Level level, Reference reference)
         {
             // Level and reference together choose one register address.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetReferenceValue(level, reference), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetReferenceValue(level, reference), BytesToRead);
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // Reads from the same register that SetSdi12AddressCommand writes.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort)MemoryMapping.SetSdi12AddressInstruction, BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.SetSdi12AddressInstruction, BytesToRead);
         }
 
         /// <summary>

@@ -97,7 +97,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // 110 bytes are requested as 55 registers.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.SensorInformation, BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.SensorInformation, BytesToRead);
         }
 
         /// <summary>

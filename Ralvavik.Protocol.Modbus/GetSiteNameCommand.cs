@@ -47,7 +47,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Level level)
         {
             // 16 characters are requested as 8 registers.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.GetSiteName(level), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetSiteName(level), BytesToRead);
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // Requests 2 registers.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.TemporaryCoefficients, BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.TemporaryCoefficients, BytesToRead);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // Only the addressed sensor erases its flash. Send it only before reloading firmware.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort)MemoryMapping.InitialiseBootloader, EraseMemoryMessage.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.InitialiseBootloader, EraseMemoryMessage.GetReversedBytes());
         }
 
         #endregion

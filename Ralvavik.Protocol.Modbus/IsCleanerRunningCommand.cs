@@ -52,7 +52,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // BytesToRead of 4 becomes a count of 2 registers in the request.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort) MemoryMapping.CleanerProcessing, BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.CleanerProcessing, BytesToRead);
         }
 
         /// <summary>

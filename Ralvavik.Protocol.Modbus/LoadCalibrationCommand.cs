@@ -21,7 +21,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Level level, Parameter parameter)
         {
             // One register per parameter holding the level to load.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.LoadCalibration(parameter), ((ushort) level).GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.LoadCalibration(parameter), ((ushort) level).GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members

@@ -62,7 +62,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Parameter parameter)
         {
             // Reads the same configuration register that ApplyCompensationsCommand writes.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort)MemoryMapping.GetConfiguration(parameter), ByteToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetConfiguration(parameter), ByteToRead);
         }
 
         /// <summary>

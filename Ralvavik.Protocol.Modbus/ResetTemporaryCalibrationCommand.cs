@@ -26,7 +26,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // Writing 1 to this register starts the reset.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort)MemoryMapping.ResetTemporaryCalibration, ResetValue.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.ResetTemporaryCalibration, ResetValue.GetReversedBytes());
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress)
         {
             // Writing 1 to this register starts the reset.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.ResetTemporaryCoefficient, ResetValue.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.ResetTemporaryCoefficient, ResetValue.GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members

@@ -21,7 +21,7 @@ namespace Ralvavik.Protocol.Modbus
         {
             // The old address goes in the frame, so any reply should come from that address. The
             // new address is widened to a register, so 7 is sent as 00 07.
-            CommandBytes = CreateWriteCommandCode(oldSensorAddress, (ushort)MemoryMapping.ChangeAddressInstruction, ((ushort)newSensorAddress).GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(oldSensorAddress, MemoryMapping.ChangeAddressInstruction, ((ushort)newSensorAddress).GetReversedBytes());
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace Ralvavik.Protocol.Modbus
             // Example: 0x0003 with true gives 0x4003.
             var apply = (ushort) (((configuration & UnitMask) + (Convert.ToInt16(state) << 14)));
             CommandBytes = CreateWriteCommandCode(sensorAddress,
-                                                  (ushort) MemoryMapping.GetConfiguration(Parameter.PARAMETER_Cleaner),
+                                                  MemoryMapping.GetConfiguration(Parameter.PARAMETER_Cleaner),
                                                   apply.GetReversedBytes());
         }
 

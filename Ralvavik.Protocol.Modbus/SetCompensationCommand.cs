@@ -21,7 +21,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Compensation compensation, float value)
         {
             // The register BroadcastCompensationCommand writes, to one sensor.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.GetCompensation(compensation), value.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.GetCompensation(compensation), value.GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members

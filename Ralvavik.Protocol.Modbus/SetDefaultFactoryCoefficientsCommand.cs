@@ -29,7 +29,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Parameter parameter)
         {
             // Writing 1 to this register starts the reset.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.DefaultFactoryCoefficients(parameter), ResetValue.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.DefaultFactoryCoefficients(parameter), ResetValue.GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members

@@ -20,7 +20,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, ushort value)
         {
             // Writes the register GetMovingAverage reads.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.MovingAverage, value.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.MovingAverage, value.GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members

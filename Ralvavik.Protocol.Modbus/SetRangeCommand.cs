@@ -34,7 +34,7 @@ namespace Ralvavik.Protocol.Modbus
             var apply = (ushort) ((configuration & UnitMask) | ((int) range << 8));
 
             // The whole configuration word is written back.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.GetConfiguration(parameter), apply.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.GetConfiguration(parameter), apply.GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members

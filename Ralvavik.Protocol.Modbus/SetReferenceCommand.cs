@@ -21,7 +21,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Reference reference, float value)
         {
             // The float is sent as 4 bytes, two registers.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.GetReference(reference), value.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.GetReference(reference), value.GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members

@@ -21,7 +21,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Level level, string siteName)
         {
             // Padded or cut to 16 characters, 8 registers.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.GetSiteName(level), siteName.Format(16).GetBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.GetSiteName(level), siteName.Format(16).GetBytes());
         }
 
         #region Override AbstractWriteCommand members

@@ -26,7 +26,7 @@ namespace Ralvavik.Protocol.Modbus
             var coefficients = activate ? temporaryCoefficients | bit : temporaryCoefficients & ~bit;
 
             // The whole mask is written back, 2 registers.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.TemporaryCoefficients, coefficients.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.TemporaryCoefficients, coefficients.GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members

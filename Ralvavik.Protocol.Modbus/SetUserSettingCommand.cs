@@ -21,7 +21,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, UserSetting setting, short value)
         {
             // Signed values go out as a two's-complement register, so -1 is sent as FF FF.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, (ushort) MemoryMapping.GetUserSetting(setting),
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.GetUserSetting(setting),
                                                   value.GetReversedBytes());
         }
 
