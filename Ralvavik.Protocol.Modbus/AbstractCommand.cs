@@ -90,10 +90,10 @@ namespace Ralvavik.Protocol.Modbus
             {
                 // Drops the two header bytes (address and function code) and the two CRC bytes. A
                 // 9-byte reply gives 5 bytes: one byte count plus four data bytes.
-                var responseLength = message.Length - 2 - CrcLength;
+                var responseLength = message.Length - HeaderLength - CrcLength;
                 // The first byte is the replying sensor's address. What InternalDecode gets starts
                 // at the byte count that follows the function code.
-                decodeResult = InternalDecode(message[0], message.GetRange(2, responseLength));
+                decodeResult = InternalDecode(message[0], message.GetRange(HeaderLength, responseLength));
             }
 
             return decodeResult;

@@ -39,13 +39,13 @@ namespace Ralvavik.Protocol.Modbus
         public static bool CheckModbusCrc(byte[] message)
         {
             // Frames shorter than 2 bytes make this size negative and throw.
-            var data = new byte[message.Length - 2];
-            var checksum = new byte[2];
+            var data = new byte[message.Length - Crc16Length];
+            var checksum = new byte[Crc16Length];
 
             //Protects the original message.
-            Array.Copy(message, data, message.Length - 2);
+            Array.Copy(message, data, message.Length - Crc16Length);
             // The last two bytes are the received CRC, low byte first.
-            Array.Copy(message, message.Length - 2, checksum, 0, 2);
+            Array.Copy(message, message.Length - Crc16Length, checksum, 0, Crc16Length);
 
             var computedCrc = CalculateModbusCrc(data);
             // Compares byte by byte against the CRC computed over the rest of the frame.

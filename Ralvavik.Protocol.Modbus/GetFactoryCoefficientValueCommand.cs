@@ -70,7 +70,7 @@ namespace Ralvavik.Protocol.Modbus
             Value = response.GetRange(1, 4).GetReversedFloat();
 
             // Succeeds only when the sensor reports exactly 4 data bytes.
-            return bytesRead == 4;
+            return bytesRead == BytesToRead;
         }
 
         #endregion

@@ -69,7 +69,7 @@ namespace Ralvavik.Protocol.Modbus
             Value = response.GetRange(1, 2).GetReversedUInt16();
 
             // Succeeds only when the sensor reports exactly 2 data bytes.
-            return bytesRead == 2;
+            return bytesRead == ByteToRead;
         }
 
         #endregion

@@ -76,7 +76,7 @@ namespace Ralvavik.Protocol.Modbus
             }
 
             // Address may be null even when this returns true.
-            return bytes == 2;
+            return bytes == BytesToRead;
         }
 
         #endregion
