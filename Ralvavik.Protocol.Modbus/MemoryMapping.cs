@@ -9,7 +9,7 @@ namespace Ralvavik.Protocol.Modbus
     /// </summary>
     /// <remarks>
     ///     0x0001 - 0x0020  instructions and single values (0x0001: special functions, written by
-    ///                      SetSpecialFunctionCommand as a number)
+    ///                      SetSpecialFunctionCommand)
     ///     0x0030 - 0x007F  user settings, configuration words, compensations
     ///     0x0100 - 0x01FF  information and measure blocks
     ///     0x0200 - 0x027E  bootloader lines

@@ -23,8 +23,7 @@ namespace Ralvavik.Protocol.Modbus
             // only for values that byte cannot hold.
             var message = (ushort) (0x8101 + function);
 
-            // Register 0x01 is given as a number here rather than through MemoryMapping.
-            CommandBytes = CreateWriteCommandCode(sensorAddress, 0x01, message.GetReversedBytes());
+            CommandBytes = CreateWriteCommandCode(sensorAddress, MemoryMapping.SpecialFunctionInstruction, message.GetReversedBytes());
         }
 
         #region Override AbstractWriteCommand members
