@@ -26,8 +26,8 @@ namespace Ralvavik.Protocol.Modbus
             var lower = address.GetBytes().Last();
 
             // The high byte is zero and the low byte is the ASCII digit, in one register.
-            var high = new byte[] {0x00, lower};
-            CommandBytes = CreateWriteCommandCode(oldSensorAddress, MemoryMapping.SetSdi12AddressInstruction, high);
+            var message = new byte[] {0x00, lower};
+            CommandBytes = CreateWriteCommandCode(oldSensorAddress, MemoryMapping.SetSdi12AddressInstruction, message);
         }
 
         /// <summary>
