@@ -51,7 +51,7 @@ namespace Ralvavik.Protocol.Modbus
         public void Encode(byte sensorAddress, Coefficient coefficient)
         {
             // BytesToRead of 4 becomes a count of 2 registers in the request.
-            CommandBytes = CreateReadCommandCode(sensorAddress, (ushort)MemoryMapping.GetFactoryValue(coefficient), BytesToRead);
+            CommandBytes = CreateReadCommandCode(sensorAddress, MemoryMapping.GetFactoryValue(coefficient), BytesToRead);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Ralvavik.Protocol.Modbus
             Value = response.GetRange(1, 4).GetReversedFloat();
 
             // Succeeds only when the sensor reports exactly 4 data bytes.
-            return bytesRead == 4;
+            return bytesRead == BytesToRead;
         }
 
         #endregion
