@@ -379,10 +379,10 @@ namespace Ralvavik.Sensors
                 }
                 // Four statuses are always added after the library entries; if the library already
                 // lists one of these status numbers, Add throws.
-                InformationConfigurations.Add((MeasureStatus)0, LoadInformationConfiguration(0));
-                InformationConfigurations.Add((MeasureStatus)7, LoadInformationConfiguration(1));
-                InformationConfigurations.Add((MeasureStatus)1, LoadInformationConfiguration(2));
-                InformationConfigurations.Add((MeasureStatus)4, LoadInformationConfiguration(3));
+                InformationConfigurations.Add(MeasureStatus.Ok, LoadInformationConfiguration(0));
+                InformationConfigurations.Add(MeasureStatus.NotAvailable, LoadInformationConfiguration(1));
+                InformationConfigurations.Add(MeasureStatus.OffLimits, LoadInformationConfiguration(2));
+                InformationConfigurations.Add(MeasureStatus.NoStability, LoadInformationConfiguration(3));
                 ParameterConfiguration parameterConfiguration = new ParameterConfiguration(id, name, calibrationType, isCalibratable, InformationConfigurations, CompensationConfigurations, RangeConfigurations);
                 if (extendedConfiguration != null)
                 {
