@@ -313,7 +313,7 @@ namespace Ralvavik.Sensors
                                 int compensation = Int32.Parse(reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Number));
                                 // Maps a compensation bit number to a flag value: number n gives
                                 // 2^n * 16, e.g. 0 gives 16, 1 gives 32, 3 gives 128.
-                                Compensation comp = (Compensation)(int)(Math.Pow(2.0, (double)compensation) * 16.0);
+                                Compensation comp = (Compensation)(int)(Math.Pow(2.0, compensation) * 16.0);
 
                                 CompensationConfigurations.Add(comp, LoadCompensationConfiguration(compensationId));
                             }
