@@ -235,9 +235,9 @@ namespace Ralvavik.Sensors
                                     version = "0.0.0";
                                 }
                                 
-                                string name2 = Translate.GetString(reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.StringId));
+                                string specialFunctionName = Translate.GetString(reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.StringId));
                                 // A repeated special function id within one sensor throws on Add.
-                                SpecialFuncionConfigurations.Add((SpecialFunction)specialFunctionId, new KeyValuePair<Version,string>(Version.Parse(version), name2));
+                                SpecialFuncionConfigurations.Add((SpecialFunction)specialFunctionId, new KeyValuePair<Version,string>(Version.Parse(version), specialFunctionName));
                             }
                         }
                     }
@@ -351,15 +351,15 @@ namespace Ralvavik.Sensors
                                 UInt16 statusadress = Convert.ToUInt16(reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.StatusAdress), 16);
                                 string description = reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Description);
                                 IDictionary<Version, string> unit = new Dictionary<Version, string>();
-                                using (XmlReader subtree2 = reader.ReadSubtree())
+                                using (XmlReader extendedSubtree = reader.ReadSubtree())
                                 {
-                                    while (subtree2.Read())
+                                    while (extendedSubtree.Read())
                                     {
-                                        if (subtree2.NodeType == XmlNodeType.Element
-                                            && subtree2.Name == Ralvavik.Sensors.Properties.Settings.Default.ExtendedUnit)
+                                        if (extendedSubtree.NodeType == XmlNodeType.Element
+                                            && extendedSubtree.Name == Ralvavik.Sensors.Properties.Settings.Default.ExtendedUnit)
                                         {
-                                            string volumeunit = subtree2.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.UnitAttribute);
-                                            string version = subtree2.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Version);
+                                            string volumeunit = extendedSubtree.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.UnitAttribute);
+                                            string version = extendedSubtree.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Version);
                                             if (string.IsNullOrEmpty(version))
                                             {
                                                 version = "0.0.0";
