@@ -24,7 +24,7 @@ namespace Ralvavik.Resources
         {
             // The method returns this value unchanged when no element carries the key, so a
             // missing translation shows up as an empty string, not an exception.
-            string s1 = string.Empty;
+            string translatedString = string.Empty;
 
             // Open the XML Document
             using (XmlTextReader sReader = new XmlTextReader(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar + Ralvavik.Resources.Properties.Settings.Default.LanguageDirectory + Path.DirectorySeparatorChar + CultureInfo.Name + Path.DirectorySeparatorChar + Ralvavik.Resources.Properties.Settings.Default.ResourcesFileName))
@@ -45,7 +45,7 @@ namespace Ralvavik.Resources
                         // This reads the element's text and moves past it. An element written as
                         // empty gives "", and an element that holds child elements makes the
                         // reader throw instead of returning text.
-                        s1 = sReader.ReadElementContentAsString();
+                        translatedString = sReader.ReadElementContentAsString();
                         // The scan stops at the first match, so if a key appears twice in a file,
                         // the earlier one in document order wins.
                         break;
@@ -59,7 +59,7 @@ namespace Ralvavik.Resources
             // The file is opened, scanned and closed on every call, so the cost grows with the
             // file's size and nothing is cached between calls. A missing file or folder for the
             // culture surfaces as an exception from the reader, not an empty string.
-            return s1;
+            return translatedString;
         }
 
         /// <summary>
