@@ -235,9 +235,9 @@ namespace Ralvavik.Sensors
                                     version = "0.0.0";
                                 }
                                 
-                                string name2 = Translate.GetString(reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.StringId));
+                                string specialFunctionName = Translate.GetString(reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.StringId));
                                 // A repeated special function id within one sensor throws on Add.
-                                SpecialFuncionConfigurations.Add((SpecialFunction)specialFunctionId, new KeyValuePair<Version,string>(Version.Parse(version), name2));
+                                SpecialFuncionConfigurations.Add((SpecialFunction)specialFunctionId, new KeyValuePair<Version,string>(Version.Parse(version), specialFunctionName));
                             }
                         }
                     }
@@ -313,7 +313,7 @@ namespace Ralvavik.Sensors
                                 int compensation = Int32.Parse(reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Number));
                                 // Maps a compensation bit number to a flag value: number n gives
                                 // 2^n * 16, e.g. 0 gives 16, 1 gives 32, 3 gives 128.
-                                Compensation comp = (Compensation)(int)(Math.Pow(2.0, (double)compensation) * 16.0);
+                                Compensation comp = (Compensation)(int)(Math.Pow(2.0, compensation) * 16.0);
 
                                 CompensationConfigurations.Add(comp, LoadCompensationConfiguration(compensationId));
                             }
@@ -351,15 +351,15 @@ namespace Ralvavik.Sensors
                                 UInt16 statusadress = Convert.ToUInt16(reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.StatusAdress), 16);
                                 string description = reader.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Description);
                                 IDictionary<Version, string> unit = new Dictionary<Version, string>();
-                                using (XmlReader subtree2 = reader.ReadSubtree())
+                                using (XmlReader extendedSubtree = reader.ReadSubtree())
                                 {
-                                    while (subtree2.Read())
+                                    while (extendedSubtree.Read())
                                     {
-                                        if (subtree2.NodeType == XmlNodeType.Element
-                                            && subtree2.Name == Ralvavik.Sensors.Properties.Settings.Default.ExtendedUnit)
+                                        if (extendedSubtree.NodeType == XmlNodeType.Element
+                                            && extendedSubtree.Name == Ralvavik.Sensors.Properties.Settings.Default.ExtendedUnit)
                                         {
-                                            string volumeunit = subtree2.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.UnitAttribute);
-                                            string version = subtree2.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Version);
+                                            string volumeunit = extendedSubtree.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.UnitAttribute);
+                                            string version = extendedSubtree.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Version);
                                             if (string.IsNullOrEmpty(version))
                                             {
                                                 version = "0.0.0";
@@ -379,10 +379,10 @@ namespace Ralvavik.Sensors
                 }
                 // Four statuses are always added after the library entries; if the library already
                 // lists one of these status numbers, Add throws.
-                InformationConfigurations.Add((MeasureStatus)0, LoadInformationConfiguration(0));
-                InformationConfigurations.Add((MeasureStatus)7, LoadInformationConfiguration(1));
-                InformationConfigurations.Add((MeasureStatus)1, LoadInformationConfiguration(2));
-                InformationConfigurations.Add((MeasureStatus)4, LoadInformationConfiguration(3));
+                InformationConfigurations.Add(MeasureStatus.Ok, LoadInformationConfiguration(0));
+                InformationConfigurations.Add(MeasureStatus.NotAvailable, LoadInformationConfiguration(1));
+                InformationConfigurations.Add(MeasureStatus.OffLimits, LoadInformationConfiguration(2));
+                InformationConfigurations.Add(MeasureStatus.NoStability, LoadInformationConfiguration(3));
                 ParameterConfiguration parameterConfiguration = new ParameterConfiguration(id, name, calibrationType, isCalibratable, InformationConfigurations, CompensationConfigurations, RangeConfigurations);
                 if (extendedConfiguration != null)
                 {
