@@ -20,9 +20,9 @@ namespace Ralvavik.Module.Bootload
             this.model = model;
             this.view = view;
 
-            this.model.RefreshRequested += this.method_RefreshRequested;
+            this.model.RefreshRequested += this.OnRefreshRequested;
 
-            this.view.RefreshRequested += this.method_RefreshRequested;
+            this.view.RefreshRequested += this.OnRefreshRequested;
             this.view.CloseRequested += this.view_CloseRequested;
             this.view.DisconnectionRequested += this.view_DisconnectionRequested;
             this.view.ConnectionRequested += this.view_ConnectionRequested;
@@ -77,7 +77,7 @@ namespace Ralvavik.Module.Bootload
             }
         }
 
-        private void method_RefreshRequested(object sender, EventArgs e)
+        private void OnRefreshRequested(object sender, EventArgs e)
         {
             this.RefreshPorts();
         }
