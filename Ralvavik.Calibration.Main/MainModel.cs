@@ -118,7 +118,7 @@ namespace Ralvavik.Calibration.Main
                     {
                         message = ex.InnerException.Message;
                     }
-                    ErrorOccurred(this, new Common.ErrorEventArgs(message, Severity.Error, 8001));
+                    ErrorOccurred(this, new Common.ErrorEventArgs(message, Severity.Error, (int)eventID.ScanFailed));
                 }
             }
 

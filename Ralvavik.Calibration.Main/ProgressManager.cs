@@ -84,7 +84,7 @@ namespace Ralvavik.Calibration.Main
             operation.Post(x =>
             {
                 if (ErrorOccurred != null)
-                    ErrorOccurred(this, new ErrorEventArgs(message, Severity.Error, 8994));
+                    ErrorOccurred(this, new ErrorEventArgs(message, Severity.Error, (int)eventID.Error_ProgressManagerException));
             }, null);
         }
     }

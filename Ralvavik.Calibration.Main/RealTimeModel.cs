@@ -635,7 +635,7 @@ namespace Ralvavik.Calibration.Main
             {
                 // Write failures are reported as information and not rethrown, so later Log calls
                 // still try to write.
-                this.OnErrorOccurred(new ErrorEventArgs(ex.Message, Severity.Information, 8995));
+                this.OnErrorOccurred(new ErrorEventArgs(ex.Message, Severity.Information, (int)eventID.Error_RealTimeException));
             }
         }
 

@@ -283,7 +283,7 @@ namespace Ralvavik.Calibration.Main
       }
       catch (Exception ex)
       {
-        OnError(ex.Message, 8999);
+        OnError(ex.Message, (int)eventID.Error_Firmware_Vers_Extraction);
       }
 
       return result;
@@ -299,7 +299,7 @@ namespace Ralvavik.Calibration.Main
       }
       catch (Exception ex)
       {
-        OnError(ex.Message, 8998);
+        OnError(ex.Message, (int)eventID.Error_Hardware_Vers_Extraction);
       }
 
       return result;
@@ -315,7 +315,7 @@ namespace Ralvavik.Calibration.Main
       }
       catch (Exception ex)
       {
-        OnError(ex.Message, 8997);
+        OnError(ex.Message, (int)eventID.Error_Description_Extraction);
       }
 
       return result;
