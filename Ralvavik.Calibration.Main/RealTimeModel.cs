@@ -439,7 +439,7 @@ namespace Ralvavik.Calibration.Main
             SensorConfiguration sensorConfiguration = SensorLibrary.LoadSensorConfiguration(sensor.StringId);
             // Starts at zero so an id the sensor does not list returns 0. Only the first parameter
             // listing the id contributes its flag.
-            var overallCompensation = (Compensation)0;
+            var overallCompensation = Compensation.None;
 
             foreach (var parameterConfiguration in sensorConfiguration.ParameterConfigurationList)
             {
@@ -466,7 +466,7 @@ namespace Ralvavik.Calibration.Main
         {
             // Null or empty ids give 0, meaning no compensation. The flags are ORed, so ids
             // resolving to 1 and 4 give 5.
-            var overallCompensation = (Compensation)0;
+            var overallCompensation = Compensation.None;
 
             if (compensationIds != null)
             {
