@@ -252,15 +252,15 @@ namespace Ralvavik.Calibration.Main
                         for (int index = 1; index <= 10; index++)
                         {
                             progressManager.UpdateMessage(Ralvavik.Resources.Translate.Main_LoadingCalibrationLogIndexMessage + index.ToString());
-                            string commentary;
                             string date;
-                            string id;
-                            bool read = sensorManager.GetCalibrationInformation(EditedSensor, EditedParameter, index, out commentary, out date, out id);
+                            string operatorName;
+                            string siteName;
+                            bool read = sensorManager.GetCalibrationInformation(EditedSensor, EditedParameter, index, out date, out operatorName, out siteName);
                             if (read)
                             {
                                 // This variable is declared inside the loop body, so each posted
                                 // callback captures its own entry, not the last one.
-                                var calibrationInformation = new CalibrationInformation(index, commentary, id, date);
+                                var calibrationInformation = new CalibrationInformation(index, date, siteName, operatorName);
                                 CalibrationInformationList.Add(calibrationInformation);
                                 operation.Post(
                                     (x) =>

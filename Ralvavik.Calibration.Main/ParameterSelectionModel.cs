@@ -187,9 +187,9 @@ namespace Ralvavik.Calibration.Main
                     progressManager.Maximum = 10;
                     progressManager.Run(delegate
                     {
-                        string stepID;
-                        string cascadedMV;
-                        string stepMV;
+                        string date;
+                        string operatorName;
+                        string siteName;
 
                         foreach (
                             ParameterConfiguration parameter in
@@ -221,9 +221,9 @@ namespace Ralvavik.Calibration.Main
                                     success = this.sensorManager.GetCalibrationInformation(sensors.First(),
                                                                                            parameterEnumObj,
                                                                                            i,
-                                                                                           out stepID,
-                                                                                           out cascadedMV,
-                                                                                           out stepMV);
+                                                                                           out date,
+                                                                                           out operatorName,
+                                                                                           out siteName);
 
                                     //Get dry weight status for the site
                                     if (success)
@@ -242,7 +242,7 @@ namespace Ralvavik.Calibration.Main
                                         break;
                                     }
 
-                                    sites.Add(new SiteInformation(stepID, stepMV, status));
+                                    sites.Add(new SiteInformation(date, siteName, status));
                                 }
 
                                 // A failure also stops the remaining parameters. success stays
