@@ -131,10 +131,10 @@ namespace Ralvavik.Calibration.Main
                     // Picks the newest unit entry whose key is at or below the firmware version.
                     // With keys 1.0 and 2.3 and firmware 2.5, the 2.3 entry is used. UnitList
                     // needs at least one key at or below the firmware version.
-                    var unit = parameterConfig.extendedConfiguration.UnitList
+                    var version = parameterConfig.extendedConfiguration.UnitList
                         .Where(x => x.Key <= System.Version.Parse(firmware)).Max(x => x.Key);
 
-                    return parameterConfig.extendedConfiguration.UnitList[unit];
+                    return parameterConfig.extendedConfiguration.UnitList[version];
 
                 }
                 return EditedSensor.ParameterUnits[(int)EditedParameter];
