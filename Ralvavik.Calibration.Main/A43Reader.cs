@@ -143,12 +143,12 @@ namespace Ralvavik.Calibration.Main
                 sr.ReadLine();
                 // The version is four hex characters on the fourth line, taken from the given
                 // column.
-                String hwVersion = new string(sr.ReadLine().Skip(offset).Take(VersionLength).ToArray());
+                String hexadecimalVersion = new string(sr.ReadLine().Skip(offset).Take(VersionLength).ToArray());
 
                 // The second byte comes first in the text, e.g. "0501" gives "1.05", with the
                 // fraction padded to two digits.
-                byte quotient = GetByteFromHexadecimalString(hwVersion.Substring(2, 2));
-                byte remainder = GetByteFromHexadecimalString(hwVersion.Substring(0, 2));
+                byte quotient = GetByteFromHexadecimalString(hexadecimalVersion.Substring(2, 2));
+                byte remainder = GetByteFromHexadecimalString(hexadecimalVersion.Substring(0, 2));
                 version = quotient.ToString() + Dot + remainder.ToString("00");
             }
 
