@@ -20,29 +20,29 @@ namespace Ralvavik.Calibration.Main
         {
             // One manager is added per matching file, in the order Directory.EnumerateFiles
             // returns them, and that order is not guaranteed.
-            List<IModuleManager> l = new List<IModuleManager>();
+            List<IModuleManager> moduleManagers = new List<IModuleManager>();
             string binPath = Ralvavik.Common.Tools.AssemblyPath;
             string searchPattern = Properties.Settings.Default.ModulesRootName;
-            foreach (string po in Directory.EnumerateFiles(binPath))
+            foreach (string filePath in Directory.EnumerateFiles(binPath))
             {
-                string fileName = Path.GetFileName(po);
+                string fileName = Path.GetFileName(filePath);
                 // A file matches when its name starts with the configured root name and ends with
                 // the configured extension; both tests are case sensitive.
                 if (fileName.StartsWith(searchPattern) && fileName.EndsWith(Properties.Settings.Default.DllExtention))
                 {
                     // Loading by file name without extension resolves the assembly by name through
                     // the normal probing rules, not by the enumerated path.
-                    Assembly a = Assembly.Load(Path.GetFileNameWithoutExtension(po));
+                    Assembly a = Assembly.Load(Path.GetFileNameWithoutExtension(filePath));
                     // The type is expected to be named after the assembly file plus the configured
                     // class name; CreateInstance returns null when no such type exists.
-                    object o = a.CreateInstance(Path.GetFileNameWithoutExtension(po) + "." + Properties.Settings.Default.ModuleManagerClass);
+                    object o = a.CreateInstance(Path.GetFileNameWithoutExtension(filePath) + "." + Properties.Settings.Default.ModuleManagerClass);
                     // A null instance is added as is, and an object of another type makes the cast
                     // throw.
-                    l.Add((IModuleManager)o);
+                    moduleManagers.Add((IModuleManager)o);
                 }
             }
 
-            return l;
+            return moduleManagers;
         }
 
         #endregion Interface implementation
