@@ -268,9 +268,9 @@ namespace Ralvavik.Calibration.Main
                 // Block if hardware difference
                 if (hwVersionToLoad > hwVersionInSens)
                 {
-                    String message3 = String.Empty;
-                    message3 += Translate.Main_BootLoadHardwareWarning + "\n";
-                    view.DisplayErrorMessage(message3);
+                    String message = String.Empty;
+                    message += Translate.Main_BootLoadHardwareWarning + "\n";
+                    view.DisplayErrorMessage(message);
                 }
                 // Warning if model doesn't match
                 else
@@ -279,19 +279,19 @@ namespace Ralvavik.Calibration.Main
                     // identifier. If it does not, the user can still choose to continue.
                     if (res && !model.EditedSensor.StringId.Contains(description))
                     {
-                        String message3 = String.Empty;
-                        message3 += Translate.Main_BootLoadDescriptionWarning + "\n";
-                        message3 += Translate.Main_DoYouWantToContinue;
-                        res = view.DisplayConfirmationMessage(message3);
+                        String message = String.Empty;
+                        message += Translate.Main_BootLoadDescriptionWarning + "\n";
+                        message += Translate.Main_DoYouWantToContinue;
+                        res = view.DisplayConfirmationMessage(message);
                     }
 
                     // Warning if loaded firmware is lower than current firmware
                     if (res && fwVersionToLoad <= fwVersionInSens)
                     {
-                        String message2 = String.Empty;
-                        message2 += Translate.Main_BootLoadFirmwareWarning + "\n";
-                        message2 += Translate.Main_DoYouWantToContinue;
-                        res = view.DisplayConfirmationMessage(message2);
+                        String message = String.Empty;
+                        message += Translate.Main_BootLoadFirmwareWarning + "\n";
+                        message += Translate.Main_DoYouWantToContinue;
+                        res = view.DisplayConfirmationMessage(message);
                     }
 
                     // Warning if bootload and loss datas
