@@ -131,10 +131,10 @@ namespace Ralvavik.Calibration.Main
                     // Picks the newest unit entry whose key is at or below the firmware version.
                     // With keys 1.0 and 2.3 and firmware 2.5, the 2.3 entry is used. UnitList
                     // needs at least one key at or below the firmware version.
-                    var unit = parameterConfig.extendedConfiguration.UnitList
+                    var version = parameterConfig.extendedConfiguration.UnitList
                         .Where(x => x.Key <= System.Version.Parse(firmware)).Max(x => x.Key);
 
-                    return parameterConfig.extendedConfiguration.UnitList[unit];
+                    return parameterConfig.extendedConfiguration.UnitList[version];
 
                 }
                 return EditedSensor.ParameterUnits[(int)EditedParameter];
@@ -252,15 +252,15 @@ namespace Ralvavik.Calibration.Main
                         for (int index = 1; index <= 10; index++)
                         {
                             progressManager.UpdateMessage(Ralvavik.Resources.Translate.Main_LoadingCalibrationLogIndexMessage + index.ToString());
-                            string commentary;
                             string date;
-                            string id;
-                            bool read = sensorManager.GetCalibrationInformation(EditedSensor, EditedParameter, index, out commentary, out date, out id);
+                            string operatorName;
+                            string siteName;
+                            bool read = sensorManager.GetCalibrationInformation(EditedSensor, EditedParameter, index, out date, out operatorName, out siteName);
                             if (read)
                             {
                                 // This variable is declared inside the loop body, so each posted
                                 // callback captures its own entry, not the last one.
-                                var calibrationInformation = new CalibrationInformation(index, commentary, id, date);
+                                var calibrationInformation = new CalibrationInformation(index, date, siteName, operatorName);
                                 CalibrationInformationList.Add(calibrationInformation);
                                 operation.Post(
                                     (x) =>
