@@ -21,7 +21,7 @@ namespace Ralvavik.Calibration.UI
         private CustomLabel addressValue;
         private CustomLabel addressLabel;
         private Timer timer;
-        private GroupBox groupBox1;
+        private GroupBox measureControlGroupBox;
         private CustomLabel measureControlStatus;
         private CustomLabel measureControlUnit;
         private CustomLabel measureControlLabel;
@@ -54,7 +54,7 @@ namespace Ralvavik.Calibration.UI
             this.parameterLabel = new Ralvavik.Calibration.UI.CustomLabel();
             this.logResultsListBox = new Ralvavik.Calibration.UI.CustomListBox();
             this.timer = new System.Windows.Forms.Timer(this.components);
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.measureControlGroupBox = new System.Windows.Forms.GroupBox();
             this.measureControlStatus = new Ralvavik.Calibration.UI.CustomLabel();
             this.measureControlUnit = new Ralvavik.Calibration.UI.CustomLabel();
             this.measureControlLabel = new Ralvavik.Calibration.UI.CustomLabel();
@@ -62,7 +62,7 @@ namespace Ralvavik.Calibration.UI
             this.toolTip = new ToolTip(this.components);
 
             this.informationGroupBox.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.measureControlGroupBox.SuspendLayout();
             this.SuspendLayout();
 
             // 
@@ -224,18 +224,18 @@ namespace Ralvavik.Calibration.UI
             this.logResultsListBox.TabIndex = 23;
             this.logResultsListBox.Anchor = System.Windows.Forms.AnchorStyles.Top;
             // 
-            // groupBox1
+            // measureControlGroupBox
             // 
-            this.groupBox1.Anchor = AnchorStyles.Top;
-            this.groupBox1.Controls.Add(this.measureControlStatus);
-            this.groupBox1.Controls.Add(this.measureControlUnit);
-            this.groupBox1.Controls.Add(this.measureControlLabel);
-            this.groupBox1.Controls.Add(this.measureControlValue);
-            this.groupBox1.Location = new System.Drawing.Point(102, 291);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(500, 47);
-            this.groupBox1.TabIndex = 23;
-            this.groupBox1.TabStop = false;
+            this.measureControlGroupBox.Anchor = AnchorStyles.Top;
+            this.measureControlGroupBox.Controls.Add(this.measureControlStatus);
+            this.measureControlGroupBox.Controls.Add(this.measureControlUnit);
+            this.measureControlGroupBox.Controls.Add(this.measureControlLabel);
+            this.measureControlGroupBox.Controls.Add(this.measureControlValue);
+            this.measureControlGroupBox.Location = new System.Drawing.Point(102, 291);
+            this.measureControlGroupBox.Name = "measureControlGroupBox";
+            this.measureControlGroupBox.Size = new System.Drawing.Size(500, 47);
+            this.measureControlGroupBox.TabIndex = 23;
+            this.measureControlGroupBox.TabStop = false;
             // 
             // measureControlStatus
             // 
@@ -285,7 +285,7 @@ namespace Ralvavik.Calibration.UI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.measureControlGroupBox);
             this.Controls.Add(this.logResultsListBox);
             this.Controls.Add(this.informationGroupBox);
             this.Controls.Add(this.rejectCalibrationButton);
@@ -298,10 +298,10 @@ namespace Ralvavik.Calibration.UI
             this.Controls.SetChildIndex(this.rejectCalibrationButton, 0);
             this.Controls.SetChildIndex(this.informationGroupBox, 0);
             this.Controls.SetChildIndex(this.logResultsListBox, 0);
-            this.Controls.SetChildIndex(this.groupBox1, 0);
+            this.Controls.SetChildIndex(this.measureControlGroupBox, 0);
             this.Controls.SetChildIndex(this.titleLabel, 0);
             this.informationGroupBox.ResumeLayout(false);
-            this.groupBox1.ResumeLayout(false);
+            this.measureControlGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }
