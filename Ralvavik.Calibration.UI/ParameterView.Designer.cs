@@ -28,7 +28,7 @@ namespace Ralvavik.Calibration.UI
             this.calibrationTypeLabel = new Ralvavik.Calibration.UI.CustomLabel();
             this.currentCalibrationLabel = new Ralvavik.Calibration.UI.CustomLabel();
             this.currentCalibrationListBox = new Ralvavik.Calibration.UI.CustomListBox();
-            this.reglageCoefficientParameterControl1 = new Ralvavik.Calibration.UI.ReglageCoefficientParameterControl();
+            this.reglageCoefficientParameterControl = new Ralvavik.Calibration.UI.ReglageCoefficientParameterControl();
             this.informationGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -164,19 +164,19 @@ namespace Ralvavik.Calibration.UI
             this.currentCalibrationListBox.Size = new System.Drawing.Size(500, 112);
             this.currentCalibrationListBox.TabIndex = 15;
             // 
-            // reglageCoefficientParameterControl1
+            // reglageCoefficientParameterControl
             // 
-            this.reglageCoefficientParameterControl1.BackColor = System.Drawing.Color.Transparent;
-            this.reglageCoefficientParameterControl1.Location = new System.Drawing.Point(101, 272);
-            this.reglageCoefficientParameterControl1.Name = "reglageCoefficientParameterControl1";
-            this.reglageCoefficientParameterControl1.Size = new System.Drawing.Size(510, 90);
-            this.reglageCoefficientParameterControl1.TabIndex = 19;
+            this.reglageCoefficientParameterControl.BackColor = System.Drawing.Color.Transparent;
+            this.reglageCoefficientParameterControl.Location = new System.Drawing.Point(101, 272);
+            this.reglageCoefficientParameterControl.Name = "reglageCoefficientParameterControl";
+            this.reglageCoefficientParameterControl.Size = new System.Drawing.Size(510, 90);
+            this.reglageCoefficientParameterControl.TabIndex = 19;
             // 
             // ParameterView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.reglageCoefficientParameterControl1);
+            this.Controls.Add(this.reglageCoefficientParameterControl);
             this.Controls.Add(this.currentCalibrationLabel);
             this.Controls.Add(this.informationGroupBox);
             this.Controls.Add(this.backButton);
@@ -194,7 +194,7 @@ namespace Ralvavik.Calibration.UI
             this.Controls.SetChildIndex(this.informationGroupBox, 0);
             this.Controls.SetChildIndex(this.currentCalibrationLabel, 0);
             this.Controls.SetChildIndex(this.titleLabel, 0);
-            this.Controls.SetChildIndex(this.reglageCoefficientParameterControl1, 0);
+            this.Controls.SetChildIndex(this.reglageCoefficientParameterControl, 0);
             this.informationGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -213,6 +213,6 @@ namespace Ralvavik.Calibration.UI
         private CustomButton resetCoefficientsButton;
         private CustomLabel currentCalibrationLabel;
         private CustomListBox currentCalibrationListBox;
-        private ReglageCoefficientParameterControl reglageCoefficientParameterControl1;
+        private ReglageCoefficientParameterControl reglageCoefficientParameterControl;
     }
 }

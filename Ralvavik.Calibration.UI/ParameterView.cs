@@ -66,8 +66,8 @@ namespace Ralvavik.Calibration.UI
             items.Add(new Column(Translate.UI_UnitHeader, 50, SizeType.Absolute));
             items.Add(new Column(Translate.UI_StatusHeader, 40, SizeType.Absolute));
             currentCalibrationListBox.SetColumns(items);
-            reglageCoefficientParameterControl1.ChangeOffsetRequested += changeOffsetClick;
-            reglageCoefficientParameterControl1.ChangeSlopeRequested += changeSlopeClick;
+            reglageCoefficientParameterControl.ChangeOffsetRequested += changeOffsetClick;
+            reglageCoefficientParameterControl.ChangeSlopeRequested += changeSlopeClick;
         }
 
         #endregion
@@ -164,7 +164,7 @@ namespace Ralvavik.Calibration.UI
             logList.Clear();
             calibrationLogListBox.ClearAll();
             currentCalibrationListBox.ClearContent();
-            reglageCoefficientParameterControl1.ClearContent();
+            reglageCoefficientParameterControl.ClearContent();
 
             // The history columns are rebuilt on every Edit because the site column depends on
             // isSite.
@@ -212,7 +212,7 @@ namespace Ralvavik.Calibration.UI
                 item.Add(coefficients.ElementAt(0).ToFormattedString());
                 item.Add(units.ElementAt(0));
                 item.Add(offsetStatusImage);
-                reglageCoefficientParameterControl1.Add("offset", coefficients.ElementAt(0));
+                reglageCoefficientParameterControl.Add("offset", coefficients.ElementAt(0));
             }
             if (coefficients.Count() > 1)
             {
@@ -223,7 +223,7 @@ namespace Ralvavik.Calibration.UI
                 item.Add(coefficients.ElementAt(1).ToFormattedString());
                 item.Add(units.ElementAt(1));
                 item.Add(gradientStatusImage);
-                reglageCoefficientParameterControl1.Add("slope",coefficients.ElementAt(1));
+                reglageCoefficientParameterControl.Add("slope",coefficients.ElementAt(1));
             }
             currentCalibrationListBox.AddSubItem(item);
         }
@@ -267,11 +267,11 @@ namespace Ralvavik.Calibration.UI
             if (isEditable)
             {
                 calibrationTypeLabel.Hide();
-                reglageCoefficientParameterControl1.Show();
+                reglageCoefficientParameterControl.Show();
             }
             else
             {
-                reglageCoefficientParameterControl1.Hide();
+                reglageCoefficientParameterControl.Hide();
                 calibrationTypeLabel.Show();                
             }
         }
@@ -280,7 +280,7 @@ namespace Ralvavik.Calibration.UI
         {
             // The value is stored before the event is raised, so handlers can read it through the
             // offset property.
-            this.offset = reglageCoefficientParameterControl1.Offset;
+            this.offset = reglageCoefficientParameterControl.Offset;
             if (ChangeOffsetRequested != null)
             {
                 ChangeOffsetRequested(this, EventArgs.Empty);
@@ -291,7 +291,7 @@ namespace Ralvavik.Calibration.UI
         {
             // The value is stored before the event is raised, so handlers can read it through the
             // slope property.
-            this.slope = reglageCoefficientParameterControl1.Slope;
+            this.slope = reglageCoefficientParameterControl.Slope;
             if (ChangeSlopeRequested != null)
             {
                 ChangeSlopeRequested(this, EventArgs.Empty);
