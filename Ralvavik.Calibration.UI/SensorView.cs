@@ -272,7 +272,6 @@ namespace Ralvavik.Calibration.UI
         {
             internalUpdate = true;
 
-            CustomButton userSettingsButton = this.userSettingsButton as CustomButton;
             userSettingsButton.Text = Resources.Translate.UI_SensorUserSettings;
 
             if (!userSettingsButton.Visible)

@@ -87,10 +87,9 @@ namespace Ralvavik.Calibration.UI
             coefficientStatusImage.Width = 16;
 
             // The tooltip text is set on the first mouse entry rather than when the row is built.
-            var offsetToolTip = this.toolTip;
             coefficientStatusImage.MouseEnter += (x, y) =>
             {
-                offsetToolTip.SetToolTip(coefficientStatusImage, coefficientStatus.GetDescription());
+                toolTip.SetToolTip(coefficientStatusImage, coefficientStatus.GetDescription());
             };
 
             // The cell order here must match the column order set in LocalizeComponent.
