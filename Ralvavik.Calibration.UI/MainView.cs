@@ -114,7 +114,7 @@ namespace Ralvavik.Calibration.UI
             resolveConflictPictureBox.Click += (x, y) => { this.OnResolveConflict(); };
 
             var labelNumber = new Label();
-            labelNumber.Text = "- - - - - - - - - - - - - - -".ToString();
+            labelNumber.Text = "- - - - - - - - - - - - - - -";
             labelNumber.ForeColor = System.Drawing.Color.Red;
             labelNumber.TextAlign = ContentAlignment.MiddleLeft;
 

@@ -567,7 +567,7 @@ namespace Ralvavik.Calibration.UI
                 {
                     if (id == (int)control2.Tag)
                     {
-                        TextBox compensationValue = control2.Controls[0].Controls.OfType<TextBox>().First() as TextBox;
+                        TextBox compensationValue = control2.Controls[0].Controls.OfType<TextBox>().First();
                         // Invariant culture: "1.5" parses and "1,5" fails, whatever the system
                         // locale.
                         success = float.TryParse(compensationValue.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
