@@ -16,7 +16,7 @@ namespace Ralvavik.Calibration.UI
             this.InitializeComponent();
         }
 
-        private void CustomButton_MouseLeave(object sender, System.EventArgs e)
+        private void CustomSmallButton_MouseLeave(object sender, System.EventArgs e)
         {
             this.Cursor = Cursors.Default;
             // Hover colours change only while enabled, so a disabled button keeps its colour.
@@ -27,7 +27,7 @@ namespace Ralvavik.Calibration.UI
             }
         }
 
-        private void CustomButton_MouseEnter(object sender, System.EventArgs e)
+        private void CustomSmallButton_MouseEnter(object sender, System.EventArgs e)
         {
             this.Cursor = Cursors.Hand;
 
@@ -60,8 +60,8 @@ namespace Ralvavik.Calibration.UI
             this.Size = new Size(20, 20);
             this.TabIndex = 9;
             this.UseVisualStyleBackColor = false;
-            this.MouseEnter += new System.EventHandler(this.CustomButton_MouseEnter);
-            this.MouseLeave += new System.EventHandler(this.CustomButton_MouseLeave);
+            this.MouseEnter += new System.EventHandler(this.CustomSmallButton_MouseEnter);
+            this.MouseLeave += new System.EventHandler(this.CustomSmallButton_MouseLeave);
         }
 	}
 }
