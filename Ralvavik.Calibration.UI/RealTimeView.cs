@@ -246,9 +246,9 @@ namespace Ralvavik.Calibration.UI
             visibilityCheckBox.Tag = parameter;
             // The row index is fixed when the row is added: with 3 items already in the list it is
             // 4. Rows added or cleared later don't change it.
-            int rowCount = this.realTimeListBox.Items.Count + 1;
+            int rowIndex = this.realTimeListBox.Items.Count + 1;
             
-            visibilityCheckBox.CheckedChanged += (x, y) => this.OnParameterVisibilityCheckChanged(serialNumber, visibilityCheckBox, rowCount);
+            visibilityCheckBox.CheckedChanged += (x, y) => this.OnParameterVisibilityCheckChanged(serialNumber, visibilityCheckBox, rowIndex);
             
             this.parameterVisibilityCheckBoxes.Add(visibilityCheckBox, serialNumber);
             var parameterContainer = new ParameterContainer(serialNumber, parameter);
@@ -365,17 +365,17 @@ namespace Ralvavik.Calibration.UI
             }
         }
 
-        private void OnParameterVisibilityCheckChanged(string serialNumber, CheckBox visibilityCheckBox, int rowCount)
+        private void OnParameterVisibilityCheckChanged(string serialNumber, CheckBox visibilityCheckBox, int rowIndex)
         {
             this.canRefresh = false;
             this.internalUpdate = true;
             if (visibilityCheckBox.Checked)
             {
-                this.realTimeListBox.ShowRow(rowCount);
+                this.realTimeListBox.ShowRow(rowIndex);
             }
             else
             {
-                this.realTimeListBox.HideRow(rowCount);
+                this.realTimeListBox.HideRow(rowIndex);
                 // First() throws when no sensor with this serial number was added, so AddSensor
                 // must come before AddParameter for the same serial.
                 var sensorVisibilityCheckbox = this.sensorVisibilityCheckBoxes.Where(c => c.Value == serialNumber).First().Key;
@@ -393,11 +393,11 @@ namespace Ralvavik.Calibration.UI
             // Timer ticks are skipped while compensations are applied.
             this.canRefresh = false;
             var activePanels = new List<int>();
-            foreach (var panel in checkBoxList)
+            foreach (var compensationCheckBox in checkBoxList)
             {
-                if (panel.Checked)
+                if (compensationCheckBox.Checked)
                 {
-                    activePanels.Add((int)panel.Tag);
+                    activePanels.Add((int)compensationCheckBox.Tag);
                 }
             }
 
@@ -464,15 +464,15 @@ namespace Ralvavik.Calibration.UI
         public void RefreshMeasure(string serialNumber, Parameter parameter, float measure, MeasureStatus measureStatus, string measureStatusDescription)
         {
             // Sometimes ListView.Items grows up and empties in real time. Following check prevents null values.
-            var parameterContainer = this.parameterList.Where(x => x.SerialNumber == serialNumber && x.Parameter == parameter);
+            var parameterContainers = this.parameterList.Where(x => x.SerialNumber == serialNumber && x.Parameter == parameter);
             // Only the first match is updated. Readings for a serial number and parameter not in
             // the list, for example after InitialiseList cleared it, are ignored.
-            if (parameterContainer.Count() != 0)
+            if (parameterContainers.Count() != 0)
             {
-                var temp = parameterContainer.First();
-                temp.Value.Text = measure.ToFormattedString();
-                temp.Status.BackgroundImage = RalvavikIcon.GetMeasureStatusIcon(measureStatus);
-                temp.Tooltip.SetToolTip(temp.Status, measureStatusDescription);
+                var parameterContainer = parameterContainers.First();
+                parameterContainer.Value.Text = measure.ToFormattedString();
+                parameterContainer.Status.BackgroundImage = RalvavikIcon.GetMeasureStatusIcon(measureStatus);
+                parameterContainer.Tooltip.SetToolTip(parameterContainer.Status, measureStatusDescription);
             }
         }
 
@@ -561,13 +561,13 @@ namespace Ralvavik.Calibration.UI
 
             foreach (var control in this.flowLayoutPanel.Controls)
             {
-                Control control2 = control as Control;
+                Control containerPanel = control as Control;
 
-                if (control2.Tag != null)
+                if (containerPanel.Tag != null)
                 {
-                    if (id == (int)control2.Tag)
+                    if (id == (int)containerPanel.Tag)
                     {
-                        TextBox compensationValue = control2.Controls[0].Controls.OfType<TextBox>().First();
+                        TextBox compensationValue = containerPanel.Controls[0].Controls.OfType<TextBox>().First();
                         // Invariant culture: "1.5" parses and "1,5" fails, whatever the system
                         // locale.
                         success = float.TryParse(compensationValue.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
