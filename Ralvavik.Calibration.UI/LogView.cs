@@ -16,7 +16,7 @@ namespace Ralvavik.Calibration.UI
     /// </summary>
     public class LogView : CustomContent, ILogView
     {
-        private ToolTip offsetToolTip;
+        private ToolTip statusToolTip;
         private System.ComponentModel.IContainer components;
         private CustomButton loadButton;
         private CustomButton backButton;
@@ -48,7 +48,7 @@ namespace Ralvavik.Calibration.UI
 
             // One tooltip is shared by every status icon, so it has to exist before AddResult
             // runs.
-            offsetToolTip = new ToolTip();
+            statusToolTip = new ToolTip();
         }
 
         public void LocalizeComponent()
@@ -123,7 +123,7 @@ namespace Ralvavik.Calibration.UI
             {
                 // The text is set on hover and taken from the status this row's lambda captured,
                 // so each icon shows its own description.
-                offsetToolTip.SetToolTip(coefficientStatusImage, coefficientStatus.GetDescription());
+                statusToolTip.SetToolTip(coefficientStatusImage, coefficientStatus.GetDescription());
             };
 
             Item logResultItem = new Item();
@@ -208,7 +208,7 @@ namespace Ralvavik.Calibration.UI
             }
             if (disposing)
             {
-                offsetToolTip.Dispose();
+                statusToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
