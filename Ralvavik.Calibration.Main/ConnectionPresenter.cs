@@ -17,10 +17,10 @@ namespace Ralvavik.Calibration.Main
             this.view = view;
 
             // Both the model and the view can ask for a refresh, and both go to the same handler.
-            this.model.RefreshRequested += this.method_RefreshRequested;
+            this.model.RefreshRequested += this.OnRefreshRequested;
             this.model.RemoveEchoFlagChanged += this.model_RemoveEchoFlagChanged;
 
-            this.view.RefreshRequested += this.method_RefreshRequested;
+            this.view.RefreshRequested += this.OnRefreshRequested;
             this.view.CloseRequested += this.view_CloseRequested;
             this.view.DisconnectionRequested += this.view_DisconnectionRequested;
             this.view.ConnectionRequested += this.view_ConnectionRequested;
@@ -80,7 +80,7 @@ namespace Ralvavik.Calibration.Main
             }
         }
 
-        private void method_RefreshRequested(object sender, EventArgs e)
+        private void OnRefreshRequested(object sender, EventArgs e)
         {
             this.RefreshPorts();
         }

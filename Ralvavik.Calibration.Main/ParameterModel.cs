@@ -355,11 +355,11 @@ namespace Ralvavik.Calibration.Main
                 {
                     bool skip = false;
                     seen.Add(rangeConfiguration);
-                    foreach (var rangeConfiguration2 in parameterConfig.RangeConfigurationList.Where(x => !(seen.Contains(x))))
+                    foreach (var laterRangeConfiguration in parameterConfig.RangeConfigurationList.Where(x => !(seen.Contains(x))))
                     {
                         // skip is set when any later range has a matching step sequence, so the
                         // current range defers to that later range.
-                        if (rangeConfiguration.Value.StepConfigurationList.Where(x => !x.IsPosponable).SequenceEqual(rangeConfiguration2.Value.StepConfigurationList.Where(x => !x.IsPosponable))) 
+                        if (rangeConfiguration.Value.StepConfigurationList.Where(x => !x.IsPosponable).SequenceEqual(laterRangeConfiguration.Value.StepConfigurationList.Where(x => !x.IsPosponable))) 
                             skip = true;
                     }
                     if (skip)

@@ -310,7 +310,7 @@ namespace Ralvavik.Calibration.Main
             // First throws for an unknown serial number; the returned success is not shown to the
             // user.
             Sensor sensor = this.model.Sensors.Where(x => x.SerialNumber == e.SerialNumber).First();
-            bool success = this.model.ChangeRange(sensor, e.Parameter, e.Range);
+            this.model.ChangeRange(sensor, e.Parameter, e.Range);
         }
 
         /// <summary>

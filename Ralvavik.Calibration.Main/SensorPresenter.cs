@@ -84,8 +84,8 @@ namespace Ralvavik.Calibration.Main
 
                 // Same newest-not-above-firmware lookup for the displayed name, and the same throw
                 // if no name entry is old enough.
-                Version version2 = param.Value.NameList.Where(x => x.Key <= firmware).Max(x => x.Key);
-                view.AddParameter(param.Key, param.Value.NameList[version2], unit, ranges, param.Value.IsCalibratable, editable, extended);
+                Version nameVersion = param.Value.NameList.Where(x => x.Key <= firmware).Max(x => x.Key);
+                view.AddParameter(param.Key, param.Value.NameList[nameVersion], unit, ranges, param.Value.IsCalibratable, editable, extended);
             }
 
             /*
@@ -236,7 +236,7 @@ namespace Ralvavik.Calibration.Main
 
         private void view_ChangeRangeRequested(object sender, RangeEventArgs e)
         {
-            bool rep = model.ChangeRange(e.Parameter, e.Range);
+            model.ChangeRange(e.Parameter, e.Range);
         }
 
         private void view_ApplyCompensationRequested(object sender, CompensationEventArgs e)
