@@ -358,7 +358,7 @@ namespace Ralvavik.Sensors
                                         if (extendedSubtree.NodeType == XmlNodeType.Element
                                             && extendedSubtree.Name == Ralvavik.Sensors.Properties.Settings.Default.ExtendedUnit)
                                         {
-                                            string volumeunit = extendedSubtree.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.UnitAttribute);
+                                            string extendedUnit = extendedSubtree.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.UnitAttribute);
                                             string version = extendedSubtree.GetAttribute(Ralvavik.Sensors.Properties.Settings.Default.Version);
                                             if (string.IsNullOrEmpty(version))
                                             {
@@ -366,7 +366,7 @@ namespace Ralvavik.Sensors
                                             }
                                             // Units are stored per version; a missing version
                                             // means 0.0.0.
-                                            unit.Add(Version.Parse(version), volumeunit);
+                                            unit.Add(Version.Parse(version), extendedUnit);
                                         }
                                     }
                                 }
